@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 namespace GZ001

@@ -7,6 +7,7 @@ namespace GZ001
     using System.Data.OleDb;
     using System.Drawing;
     using System.Windows.Forms;
+    using Label = System.Windows.Forms.Label;
 
     /// <summary>
     /// Modal list of pending tare records (wancheng "2" or "3") for the current scale, shown

@@ -5,10 +5,7 @@ using System.Drawing.Printing;
 using System.Data.OleDb;
 using System.Xml.XPath;
 using DataDynamics.ActiveReports;
-using DataDynamics.ActiveReports.Export.Xls;
 using DataDynamics.ActiveReports.Viewer;
-using DataDynamics.ActiveReports.Toc;
-using DataDynamics.ActiveReports.ToolBoxItems;
 using DataDynamics.ActiveReports.Document;
 
 namespace GZ001
@@ -178,7 +175,7 @@ namespace GZ001
                     case "Biaozhun1":
                         // This local hides the static field rpt for the rest of the switch, so the
                         // built-in slips never touch the shared field.
-                        GZ001.StandardSlip1 rpt = new GZ001.StandardSlip1();
+                        GZ001.WeighbridgeTicketReport rpt = new GZ001.WeighbridgeTicketReport();
 
                         if (EMPds != null)
                         {
@@ -191,7 +188,7 @@ namespace GZ001
                         rpt.bangdaninit();
                         break;
                     case "Biaozhun2":
-                        GZ001.StandardSlip2 rpt2 = new GZ001.StandardSlip2();
+                        GZ001.WeighSlipReport3 rpt2 = new GZ001.WeighSlipReport3();
 
                         if (EMPds != null)
                         {
@@ -201,7 +198,7 @@ namespace GZ001
                         rpt2.bangdaninit();
                         break;
                     case "Biaozhun3":
-                        GZ001.StandardSlip3 rpt3 = new GZ001.StandardSlip3();
+                        GZ001.WeighbridgeTicketReport2 rpt3 = new GZ001.WeighbridgeTicketReport2();
 
                         if (EMPds != null)
                         {
@@ -211,7 +208,7 @@ namespace GZ001
                         rpt3.bangdaninit();
                         break;
                     case "Biaozhun4":
-                        GZ001.StandardSlip4 rpt4 = new GZ001.StandardSlip4();
+                        GZ001.WeighingSlipReport8 rpt4 = new GZ001.WeighingSlipReport8();
 
                         if (EMPds != null)
                         {
@@ -221,7 +218,7 @@ namespace GZ001
                         rpt4.bangdaninit();
                         break;
                     case "Biaozhun5":
-                        GZ001.StandardSlip5 rpt5 = new GZ001.StandardSlip5();
+                        GZ001.WeighSlipReport5 rpt5 = new GZ001.WeighSlipReport5();
 
                         if (EMPds != null)
                         {
@@ -231,7 +228,7 @@ namespace GZ001
                         rpt5.bangdaninit();
                         break;
                     case "Biaozhun6":
-                        GZ001.StandardSlip6 rpt6 = new GZ001.StandardSlip6();
+                        GZ001.WeighTicketReport2 rpt6 = new GZ001.WeighTicketReport2();
 
                         if (EMPds != null)
                         {
@@ -241,7 +238,7 @@ namespace GZ001
                         rpt6.bangdaninit();
                         break;
                     case "Biaozhun7":
-                        GZ001.StandardSlip7 rpt7 = new GZ001.StandardSlip7();
+                        GZ001.WeighbridgeSlipReport2 rpt7 = new GZ001.WeighbridgeSlipReport2();
 
                         if (EMPds != null)
                         {
@@ -251,7 +248,7 @@ namespace GZ001
                         rpt7.bangdaninit();
                         break;
                     case "Biaozhun8":
-                        GZ001.StandardSlip8 rpt8 = new GZ001.StandardSlip8();
+                        GZ001.WeighingSlipReport9 rpt8 = new GZ001.WeighingSlipReport9();
 
                         if (EMPds != null)
                         {
@@ -261,7 +258,7 @@ namespace GZ001
                         rpt8.bangdaninit();
                         break;
                     case "Biaozhun9":
-                        GZ001.StandardSlip9 rpt9 = new GZ001.StandardSlip9();
+                        GZ001.WeighTicketReport3 rpt9 = new GZ001.WeighTicketReport3();
 
                         if (EMPds != null)
                         {
@@ -271,7 +268,7 @@ namespace GZ001
                         rpt9.bangdaninit();
                         break;
                     case "Biaozhun10":
-                        GZ001.StandardSlip10 rpt10 = new GZ001.StandardSlip10();
+                        GZ001.StandardWeighingSlip rpt10 = new GZ001.StandardWeighingSlip();
 
                         if (EMPds != null)
                         {
@@ -281,7 +278,7 @@ namespace GZ001
                         rpt10.bangdaninit();
                         break;
                     case "Biaozhun11":
-                        GZ001.StandardSlip11 rpt11 = new GZ001.StandardSlip11();
+                        GZ001.WeighingSlipReport rpt11 = new GZ001.WeighingSlipReport();
 
                         if (EMPds != null)
                         {
@@ -291,7 +288,7 @@ namespace GZ001
                         rpt11.bangdaninit();
                         break;
                     case "Biaozhun12":
-                        GZ001.StandardSlip12 rpt12 = new GZ001.StandardSlip12();
+                        GZ001.WeighSlipReport rpt12 = new GZ001.WeighSlipReport();
 
                         if (EMPds != null)
                         {
@@ -301,7 +298,7 @@ namespace GZ001
                         rpt12.bangdaninit();
                         break;
                     case "Biaozhun13":
-                        GZ001.StandardSlip13 rpt13 = new GZ001.StandardSlip13();
+                        GZ001.WeighingSlipReport2 rpt13 = new GZ001.WeighingSlipReport2();
 
                         if (EMPds != null)
                         {
@@ -311,7 +308,7 @@ namespace GZ001
                         rpt13.bangdaninit();
                         break;
                     case "Biaozhun14":
-                        GZ001.StandardSlip14 rpt14 = new GZ001.StandardSlip14();
+                        GZ001.WeighingSlipReport3 rpt14 = new GZ001.WeighingSlipReport3();
 
                         if (EMPds != null)
                         {
@@ -321,7 +318,7 @@ namespace GZ001
                         rpt14.bangdaninit();
                         break;
                     case "Biaozhun15":
-                        GZ001.StandardSlip15 rpt15 = new GZ001.StandardSlip15();
+                        GZ001.WeighingSlipReport4 rpt15 = new GZ001.WeighingSlipReport4();
 
                         if (EMPds != null)
                         {
@@ -341,7 +338,7 @@ namespace GZ001
                         rpt16.bangdaninit();
                         break;
                     case "Biaozhun17":
-                        GZ001.StandardSlip17 rpt17 = new GZ001.StandardSlip17();
+                        GZ001.WeighSlipReport2 rpt17 = new GZ001.WeighSlipReport2();
 
                         if (EMPds != null)
                         {
@@ -351,7 +348,7 @@ namespace GZ001
                         rpt17.bangdaninit();
                         break;
                     case "Biaozhun18":
-                        GZ001.StandardSlip18 rpt18 = new GZ001.StandardSlip18();
+                        GZ001.WeighingSlipReport5 rpt18 = new GZ001.WeighingSlipReport5();
 
                         if (EMPds != null)
                         {
@@ -361,7 +358,7 @@ namespace GZ001
                         rpt18.bangdaninit();
                         break;
                     case "Biaozhun19":
-                        GZ001.StandardSlip19 rpt19 = new GZ001.StandardSlip19();
+                        GZ001.WeighbridgeSlipReport rpt19 = new GZ001.WeighbridgeSlipReport();
 
                         if (EMPds != null)
                         {
@@ -371,7 +368,7 @@ namespace GZ001
                         rpt19.bangdaninit();
                         break;
                     case "Biaozhun20":
-                        GZ001.StandardSlip20 rpt20 = new GZ001.StandardSlip20();
+                        GZ001.WeighingTicketReport rpt20 = new GZ001.WeighingTicketReport();
 
                         if (EMPds != null)
                         {
@@ -381,7 +378,7 @@ namespace GZ001
                         rpt20.bangdaninit();
                         break;
                     case "Biaozhun21":
-                        GZ001.StandardSlip21 rpt21 = new GZ001.StandardSlip21();
+                        GZ001.WeighingSlipReport6 rpt21 = new GZ001.WeighingSlipReport6();
 
                         if (EMPds != null)
                         {
@@ -391,7 +388,7 @@ namespace GZ001
                         rpt21.bangdaninit();
                         break;
                     case "Biaozhun22":
-                        GZ001.StandardSlip22 rpt22 = new GZ001.StandardSlip22();
+                        GZ001.WeighTicketReport rpt22 = new GZ001.WeighTicketReport();
 
                         if (EMPds != null)
                         {
@@ -401,7 +398,7 @@ namespace GZ001
                         rpt22.bangdaninit();
                         break;
                     case "Biaozhun23":
-                        GZ001.StandardSlip23 rpt23 = new GZ001.StandardSlip23();
+                        GZ001.WeighingSlipReport7 rpt23 = new GZ001.WeighingSlipReport7();
 
                         if (EMPds != null)
                         {
@@ -411,7 +408,7 @@ namespace GZ001
                         rpt23.bangdaninit();
                         break;
                     case "Biaozhun24":
-                        GZ001.StandardSlip24 rpt24 = new GZ001.StandardSlip24();
+                        GZ001.WeighSlipReport4 rpt24 = new GZ001.WeighSlipReport4();
 
                         if (EMPds != null)
                         {
@@ -421,7 +418,7 @@ namespace GZ001
                         rpt24.bangdaninit();
                         break;
                     case "Biaozhun25":
-                        GZ001.StandardSlip25 rpt25 = new GZ001.StandardSlip25();
+                        GZ001.SlipReport rpt25 = new GZ001.SlipReport();
 
                         if (EMPds != null)
                         {
@@ -593,7 +590,7 @@ namespace GZ001
                     // An unknown slip name falls back to StandardSlip1. Unlike the named cases,
                     // this path runs the report but does not call bangdaninit.
                     default:
-                        GZ001.StandardSlip1 rpt42 = new GZ001.StandardSlip1();
+                        GZ001.WeighbridgeTicketReport rpt42 = new GZ001.WeighbridgeTicketReport();
 
                         if (EMPds != null)
                         {

@@ -1,0 +1,41 @@
+// TEMPORARY placeholder so the program builds while this part is written; delete when done.
+namespace GZ001 {
+public class WeighSlipReport3 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighbridgeTicketReport2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport8 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighSlipReport5 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighTicketReport2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighbridgeSlipReport2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport9 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardWeighingSlip : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighSlipReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport3 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport4 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip16 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighSlipReport2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport5 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighbridgeSlipReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingTicketReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport6 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighTicketReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighingSlipReport7 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class WeighSlipReport4 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class SlipReport : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip26 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip27 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip28 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip29 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip30 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip31 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class StandardSlip32 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian1 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian2 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian3 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian5 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian6 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian7 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian8 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class Lianglian9 : DataDynamics.ActiveReports.ActiveReport3 { public void bangdaninit(){} }
+public class frmShowAR22 : frmShowAR { public frmShowAR22(string a, string b):base(a,b){} } }
