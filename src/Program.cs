@@ -1,4 +1,8 @@
 using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace GZ001
@@ -19,7 +23,46 @@ namespace GZ001
         /// </summary>
         public static void Qidong()
         {
-            Form1denglu.main = new Form2main();
+            string ku = Application.StartupPath + "\\data\\gz001.db";
+            string SQL = "Data Source=" + ku;
+            if (!File.Exists(ku))
+            {
+                // 建库：schema.sql 的语句以分号隔开，逐条执行
+                OleDbConnection con = new OleDbConnection(SQL);
+                try
+                {
+                    con.Open();
+                    foreach (string yuju in File.ReadAllText(Application.StartupPath + "\\data\\schema.sql").Split(';'))
+                    {
+                        if (yuju.Trim().Length > 0)
+                        {
+                            new OleDbCommand(yuju, con).ExecuteNonQuery();
+                        }
+                    }
+                }
+                finally
+                {
+                    con.Close();
+                }
+            }
+            Form2main main = new Form2main();
+            main.SQL = SQL;
+            // 设置表 shezhi 每行一个设置，读入主窗体的同名字段
+            DataSet ds = new DataSet();
+            new OleDbDataAdapter("select mingcheng,zhi from shezhi", SQL).Fill(ds, "shezhi");
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                FieldInfo f = typeof(Form2main).GetField(row["mingcheng"].ToString());
+                if (f.FieldType == typeof(double))
+                {
+                    f.SetValue(main, double.Parse(row["zhi"].ToString()));
+                }
+                else
+                {
+                    f.SetValue(main, row["zhi"].ToString());
+                }
+            }
+            Form1denglu.main = main;
         }
     }
 }
