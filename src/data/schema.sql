@@ -1,6 +1,6 @@
 create table chengzhong (id INTEGER PRIMARY KEY,bianhao TEXT,liushuihao TEXT,chehao TEXT,pinming TEXT,danwei TEXT,guige TEXT,maozhong REAL,pizhong REAL,jingzhong REAL,kou1 REAL,kou2 REAL,kou3 REAL,kou4 REAL,kou5 REAL,shijikouliang REAL,shizhong REAL,danjia REAL,jine REAL,jine2 REAL,dayincishu REAL,kehuriqi TEXT,bei1 TEXT,bei2 TEXT,bei3 TEXT,bei4 TEXT,bei5 TEXT,bei6 TEXT,bei7 TEXT,bei8 TEXT,bei9 TEXT,bei10 TEXT,bei11 TEXT,bei12 TEXT,bei13 TEXT,maozhongsibang TEXT,pizhongsibang TEXT,maozhongshijian TEXT,pizhongshijian TEXT,riqi TEXT,daxie TEXT,jinedaxie TEXT,wancheng TEXT,zhuangtai TEXT,chunayuan TEXT,fahuoyuan TEXT,siji TEXT,zhenghao TEXT,erpdate TEXT,erpdouble TEXT);
 create table emp (liushuihao TEXT,chehao TEXT,pinming TEXT,danwei TEXT,guige TEXT,maozhong TEXT,pizhong TEXT,jingzhong TEXT,kou1 TEXT,kou2 TEXT,kou3 TEXT,kou4 TEXT,kou5 TEXT,shijikouliang TEXT,shizhong TEXT,danjia TEXT,jine TEXT,daxie TEXT,jinedaxie TEXT,dayincishu TEXT,riqi TEXT,maozhongsibang TEXT,pizhongsibang TEXT,maozhongshijian TEXT,pizhongshijian TEXT,ruchangshijian TEXT,chuchangshijian TEXT,kgdun TEXT,gongsiname TEXT,taitou TEXT,dibuwenzi TEXT,bei1 TEXT,bei2 TEXT,bei3 TEXT,bei4 TEXT,bei5 TEXT,bei6 TEXT,bei7 TEXT,bei8 TEXT,bei9 TEXT,bei10 TEXT,bei11 TEXT,bei12 TEXT,bei13 TEXT,chehaoname TEXT,pinmingname TEXT,danweiname TEXT,guigename TEXT,maozhongname TEXT,pizhongname TEXT,jingzhongname TEXT,shizhongname TEXT,kou1name TEXT,kou2name TEXT,kou3name TEXT,kou4name TEXT,kou5name TEXT,danjianame TEXT,jinename TEXT,maozhongsibangname TEXT,pizhongsibangname TEXT,bei1name TEXT,bei2name TEXT,bei3name TEXT,bei4name TEXT,bei5name TEXT,bei6name TEXT,bei7name TEXT,bei8name TEXT,bei9name TEXT,bei10name TEXT,bei11name TEXT,bei12name TEXT,bei13name TEXT);
-insert into emp (liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shizhong,daxie,dayincishu,riqi,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,kgdun,gongsiname,taitou,dibuwenzi,chehaoname,pinmingname,danweiname,guigename,maozhongname,pizhongname,jingzhongname,shizhongname) values ('20240101 0000001','苏A12345','小麦','示例粮库','25340','10000','15340','15340','壹万伍仟叁佰肆拾','0','2024-01-01 09:30:00','张三','李四','2024-01-01 09:00:00','2024-01-01 09:30:00','kg','示例粮食有限公司','过磅单','请妥善保管此单','车号:','品名:','单位:','规格:','毛重:','皮重:','净重:','实重:');
+insert into emp (liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shizhong,daxie,dayincishu,riqi,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,kgdun,gongsiname,taitou,dibuwenzi,chehaoname,pinmingname,danweiname,guigename,maozhongname,pizhongname,jingzhongname,shizhongname) values ('20240101 0000001','苏A12345','小麦','示例粮库','25340','10000','15340','15340','壹万伍仟叁佰肆拾','0','2024-01-01 09:30:00','张三','李四','2024-01-01 09:00:00','2024-01-01 09:30:00','kg','示例粮食有限公司','过磅单','请妥善保管此单','车号','品名','单位','规格','毛重','皮重','净重','实重');
 create table emp2 (liushuihao TEXT,liushui TEXT,pinming TEXT,danwei TEXT,pici TEXT,maozhong TEXT,dangqianriqi TEXT,gongsi TEXT,taitou TEXT);
 insert into emp2 (liushuihao,liushui,pinming,danwei,pici,maozhong,dangqianriqi,gongsi,taitou) values ('20240101 0000001','0000001','小麦','示例粮库','1','25340','2024-01-01 09:00:00','示例粮食有限公司','称重小票');
 create table emphuayan (liushuihao TEXT,chehao TEXT,pinming TEXT,danwei TEXT,riqi TEXT,shuifen TEXT,zazhi TEXT,rongzhong TEXT,huayanyuan TEXT,gongsiname TEXT);
@@ -35,14 +35,14 @@ insert into shezhi (mingcheng,zhi) values
 ('qiyongkou2','1'),
 ('qiyongkou3','0'),
 ('qiyonglingkou','0'),
-('chehaoname','车号:'),
-('pinmingname','品名:'),
-('danweiname','单位:'),
-('guigename','规格:'),
-('maozhongname','毛重:'),
-('pizhongname','皮重:'),
-('jingzhongname','净重:'),
-('shizhongname','实重:'),
+('chehaoname','车号'),
+('pinmingname','品名'),
+('danweiname','单位'),
+('guigename','规格'),
+('maozhongname','毛重'),
+('pizhongname','皮重'),
+('jingzhongname','净重'),
+('shizhongname','实重'),
 ('kou1name','扣杂'),
 ('kou2name','扣水'),
 ('kou3name','扣包'),
