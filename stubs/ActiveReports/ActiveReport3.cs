@@ -19,7 +19,8 @@ namespace DataDynamics.ActiveReports
 
     public class Margins
     {
-        public float Top = 1F, Bottom = 1F, Left = 1F, Right = 1F;
+        // No margins unless a layout sets them: the layouts place their own grid inside the paper.
+        public float Top, Bottom, Left, Right;
     }
 
     public class PageSettings
