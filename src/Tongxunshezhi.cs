@@ -320,6 +320,30 @@ namespace GZ001
             }
         }
 
+        /// <summary>
+        /// 显示仪表型号的图片和说明: PortParams 里与 .Pam 同名的 .png 和 .txt
+        /// </summary>
+        private void jiazaitupian(ComboBox comboBox, RichTextBox richTextBox, PictureBox pictureBox)
+        {
+            string path = Application.StartupPath + "\\PortParams\\" + comboBox.Text;
+            try
+            {
+                pictureBox.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(path + ".png")));
+            }
+            catch
+            {
+                pictureBox.Image = null;
+            }
+            try
+            {
+                richTextBox.Text = System.IO.File.ReadAllText(path + ".txt");
+            }
+            catch
+            {
+                richTextBox.Text = "";
+            }
+        }
+
 
     }
 
