@@ -1,0 +1,13 @@
+namespace GZ001
+{
+    /// <summary>
+    /// 磅单预览 opened by yulan.yulan3: the custom-layout preview of frmShowAR under its own name.
+    /// </summary>
+    public class frmShowAR22 : frmShowAR
+    {
+        public frmShowAR22(string liushuihao, string dayincishus)
+            : base(liushuihao, dayincishus)
+        {
+        }
+    }
+}
