@@ -84,6 +84,8 @@ namespace GZ001
 			// 
 			// Huizongbaobiao
 			// 
+			this.PageSettings.Margins.Left = 1F;
+			this.PageSettings.Margins.Top = 0.5F;
 			this.PageSettings.PaperHeight = 11.69F;
 			this.PageSettings.PaperWidth = 8.27F;
 			this.PrintWidth = 6.2F;
