@@ -28,10 +28,10 @@ namespace GZ001.Tests
             return ds.Tables[0];
         }
 
-        internal static void Jilu(string lsh, string bianhao, string wancheng, DateTime mz, DateTime pz)
+        internal static void Jilu(string lsh, string bianhao, string wancheng, DateTime mz, DateTime pz, string chehao = "苏A12345")
         {
-            Jichu.Zhixing("insert into chengzhong (liushuihao,bianhao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,kou1,kou2,kou3,shijikouliang,shizhong,kou4,kou5,dayincishu,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,wancheng) values (?,?,'苏A12345','小麦','粮库',25340,10000,15340,0,0,0,0,15340,0,0,2,'张三','李四',?,?,?,?)",
-                lsh, bianhao, mz.ToString("yyyy-MM-dd HH:mm:ss"), pz.ToString("yyyy-MM-dd HH:mm:ss"), mz.ToString("yyyy-MM-dd HH:mm:ss"), wancheng);
+            Jichu.Zhixing("insert into chengzhong (liushuihao,bianhao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,kou1,kou2,kou3,shijikouliang,shizhong,kou4,kou5,dayincishu,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,wancheng) values (?,?,?,'小麦','粮库',25340,10000,15340,0,0,0,0,15340,0,0,2,'张三','李四',?,?,?,?)",
+                lsh, bianhao, chehao, mz.ToString("yyyy-MM-dd HH:mm:ss"), pz.ToString("yyyy-MM-dd HH:mm:ss"), mz.ToString("yyyy-MM-dd HH:mm:ss"), wancheng);
         }
 
         static void Liebiao(int n, string wancheng)
