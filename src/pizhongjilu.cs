@@ -102,6 +102,7 @@ namespace GZ001
                     pageCurrent--;
                     if (pageCurrent <= 0)
                     {
+                        pageCurrent = 1;
                         MessageBox.Show("已经是第一页，请点击“下一页”查看！");
                         return;
                     }
@@ -116,6 +117,7 @@ namespace GZ001
                     pageCurrent++;
                     if (pageCurrent > pageCount)
                     {
+                        pageCurrent = pageCount;
                         MessageBox.Show("已经是最后一页，请点击“上一页”查看！");
                         return;
                     }
@@ -1029,6 +1031,8 @@ namespace GZ001
             {
             }
             this.Text = Form1denglu.Current.pizhongname.Trim().Replace(":", "") + "记录";
+            // Rebinding once shown keeps the headers and hidden columns, which showing resets.
+            this.ReloadData();
             if (this.maopi.Trim().Length > 0)
             {
                 if (this.maopi != "pz")

@@ -87,6 +87,7 @@ namespace GZ001.Tests
             f.Show();
             Assert.Equal("1", Biao("select wancheng from chengzhong where liushuihao='20261201 0000100'").Rows[0][0]);
             Assert.Equal(15, g.Rows.Count);
+            Assert.Equal("车号", g.Columns[1].HeaderText);
             Fanye(f, "toolStripLabel2", "下一页");
             Assert.Equal(2, g.Rows.Count);
             Assert.Equal("20261213 0000050", g[0, 1].Value);
