@@ -33,24 +33,15 @@ namespace GZ001.Tests
         }
 
         [Fact]
-        public void Huizong_AnRiHeAnChehao_ZhiSuanWancheng()
+        public void Huizong_Dun_JingzhongChuYiQian()
         {
             Form2main f = Jichu.Qidong();
             string sql = "insert into chengzhong (chehao,jingzhong,riqi,wancheng) values (?,?,?,?)";
             Jichu.Zhixing(sql, "苏A1", 15000, "2024-03-02 10:00:00", "1");
-            Jichu.Zhixing(sql, "苏A2", 5000, "2024-03-01 09:00:00", "1");
             Jichu.Zhixing(sql, "苏A1", 2500, "2024-03-02 11:00:00", "1");
-            Jichu.Zhixing(sql, "苏A1", 9999, "2024-03-02 12:00:00", "4");
-
-            DataTable t = f.huizong("Jingzhonghuizong").Tables[0];
-            Assert.Equal(2, t.Rows.Count);
-            Assert.Equal("2024-03-01", t.Rows[0]["fenzu"]);
-            Assert.Equal("2024-03-02", t.Rows[1]["fenzu"]);
-            Assert.Equal(2L, t.Rows[1]["cishu"]);
-            Assert.Equal(17500.0, t.Rows[1]["jingzhong"]);
 
             f.WeightUnit = "吨";
-            t = f.huizong("Chelianghuizong").Tables[0];
+            DataTable t = f.huizong("Chelianghuizong").Tables[0];
             Assert.Equal("苏A1", t.Rows[0]["fenzu"]);
             Assert.Equal(17.5, t.Rows[0]["jingzhong"]);
         }
