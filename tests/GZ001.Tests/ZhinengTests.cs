@@ -12,6 +12,10 @@ namespace GZ001.Tests
     /// <summary>智能报表：查询条件的 select、按 jinzu 的版式、显示列的设置、导出 Excel。</summary>
     public class ZhinengTests
     {
+        // Mono 的 IOMAP 删不掉名字里带反斜杠的目录
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int rmdir(string path);
+
         const BindingFlags Si = BindingFlags.NonPublic | BindingFlags.Instance;
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Si).GetValue(o); }
@@ -75,10 +79,9 @@ namespace GZ001.Tests
             Call(f, "button1_Click", null, EventArgs.Empty);
             Assert.Equal("23645", m.jinzu);
             Assert.Equal("123", Field(f, "fanhui"));
-            var con = new System.Data.OleDb.OleDbConnection(m.SQL);
-            con.Open();
-            Assert.Equal("23645", new System.Data.OleDb.OleDbCommand("select zhi from shezhi where mingcheng='jinzu'", con).ExecuteScalar());
-            con.Close();
+            var ds = new System.Data.DataSet();
+            new System.Data.OleDb.OleDbDataAdapter("select zhi from shezhi where mingcheng='jinzu'", m.SQL).Fill(ds, "t");
+            Assert.Equal("23645", ds.Tables[0].Rows[0][0]);
             f.Dispose();
         }
 
@@ -92,7 +95,9 @@ namespace GZ001.Tests
             Baobiaozhineng f = new Baobiaozhineng();
             f.GetType().GetField("sql", Si).SetValue(f, Chaxun(f, new DateTime(2024, 3, 1), new DateTime(2024, 3, 1)));
             string d = Path.Combine(Environment.CurrentDirectory, "D:"), mulu = Path.Combine(d, "称重粮食版导出EXCEL", "智能报表查询结果");
-            bool you = Directory.Exists(d);
+            // 程序自己建的目录（Mono 下名字里带反斜杠）和 Excel 写入的目录都在当前目录下
+            string jian = "D:\\称重粮食版导出EXCEL\\智能报表查询结果";
+            bool you = Directory.Exists(d), you2 = Directory.Exists(jian);
             var qian = Directory.Exists(mulu) ? Directory.GetFiles(mulu) : new string[0];
             Call(f, "toolStripButton5_Click", null, EventArgs.Empty);
             string file = Directory.GetFiles(mulu, "智能明细表*.xls").Except(qian).Single();
@@ -113,6 +118,10 @@ namespace GZ001.Tests
                 if (!you)
                 {
                     Directory.Delete(d, true);
+                }
+                if (!you2)
+                {
+                    rmdir(Path.GetFullPath(jian));
                 }
                 f.Dispose();
             }
