@@ -1,5 +1,5 @@
 // Stand-in for the ActiveReports viewer control and its toolbar (not the real product): it draws
-// the current page of its Document; the toolbar is only a list of buttons, shown nowhere.
+// its toolbar's captions in a strip at the top and, below it, the current page of its Document.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -55,11 +55,19 @@ namespace DataDynamics.ActiveReports.Viewer
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // The toolbar strip, then the page 60 pixels down, below it.
+            e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, 30);
+            float x = 4;
+            foreach (DataDynamics.ActiveReports.Toolbar.Button b in Toolbar.Tools)
+            {
+                e.Graphics.DrawString(b.Caption, Toolbar.Font ?? Font, Brushes.Black, x, 8);
+                x += e.Graphics.MeasureString(b.Caption, Toolbar.Font ?? Font).Width + 12;
+            }
             if (document == null || ReportViewer.CurrentPage < 0 || ReportViewer.CurrentPage >= document.Pages.Count) return;
             DataDynamics.ActiveReports.Document.Page p = document.Pages[ReportViewer.CurrentPage];
             Size s = document.Paper(p);
-            if (AutoScrollMinSize != s + new Size(20, 20)) AutoScrollMinSize = s + new Size(20, 20);
-            e.Graphics.TranslateTransform(AutoScrollPosition.X + 10, AutoScrollPosition.Y + 10);
+            if (AutoScrollMinSize != s + new Size(20, 70)) AutoScrollMinSize = s + new Size(20, 70);
+            e.Graphics.TranslateTransform(AutoScrollPosition.X + 10, AutoScrollPosition.Y + 60);
             document.Draw(e.Graphics, p);
         }
     }
