@@ -35,6 +35,8 @@ namespace GZ001
             this.bei2huizongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bei3huizongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhinengbaobiaoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            // Set before the item joins the menu: Mono registers a shortcut only then.
+            this.zhinengbaobiaoToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F9;
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.menuStrip1.SuspendLayout();

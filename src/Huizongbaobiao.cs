@@ -103,7 +103,7 @@ namespace GZ001
 	public class pinminghuizong : Huizongbaobiao { public pinminghuizong() : base("品名汇总") { } }
 	public class Danweihuizong : Huizongbaobiao { public Danweihuizong() : base("单位汇总") { } }
 	public class guigehuizong : Huizongbaobiao { public guigehuizong() : base("规格汇总") { } }
-	public class bei1huizong : Huizongbaobiao { public bei1huizong() : base(Form1denglu.main.bei1name + "汇总") { } }
-	public class bei2huizong : Huizongbaobiao { public bei2huizong() : base(Form1denglu.main.bei2name + "汇总") { } }
-	public class bei3huizong : Huizongbaobiao { public bei3huizong() : base(Form1denglu.main.bei3name + "汇总") { } }
+	public class bei1huizong : Huizongbaobiao { public bei1huizong() : base(Form1denglu.main.bei1name.Replace(":", "") + "汇总") { } }
+	public class bei2huizong : Huizongbaobiao { public bei2huizong() : base(Form1denglu.main.bei2name.Replace(":", "") + "汇总") { } }
+	public class bei3huizong : Huizongbaobiao { public bei3huizong() : base(Form1denglu.main.bei3name.Replace(":", "") + "汇总") { } }
 }

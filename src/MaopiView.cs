@@ -673,12 +673,12 @@ namespace GZ001
                 // The sequence number is the part after the first space of
                 // Current.dangqianliushui, stepped back by one and padded to seven digits. For
                 // example, "A 0000123" gives 123, then 122, then "0000122". With no space, IndexOf
-                // gives -1, so the whole string is parsed. Current.dangqianliushui is not changed
-                // here, so repeated clicks compute the same target.
+                // gives -1, so the whole string is parsed.
                 int jishu =int.Parse(GZ001.Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui)+1));
                 jishu =jishu-1;
                 string liushuihaoii =jishu.ToString().PadLeft(7,'0');
                 tianchongemp(liushuihaoii,"jian");
+                Form1denglu.Current.dangqianliushui =liushuihaoii;
                 
                 // emp is reloaded after tianchongemp. tianchongemp swallows its own errors, so if
                 // the update failed, the preview shows whatever emp held before. This local ds
@@ -1069,6 +1069,7 @@ namespace GZ001
                 jishu =jishu+1;
                 string liushuihaoii =jishu.ToString().PadLeft(7,'0');
                 tianchongemp(liushuihaoii,"jia");
+                Form1denglu.Current.dangqianliushui =liushuihaoii;
                 
                 DataSet ds =new DataSet();
                 OleDbDataAdapter myda =new OleDbDataAdapter("select * from emp",GZ001.Form1denglu.Current.SQL);

@@ -214,6 +214,7 @@ namespace GZ001
                 int aaa = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) + 1;
                 string bbb = aaa.ToString().PadLeft(7, '0');
                 tianchongemp(bbb, "jia");
+                Form1denglu.Current.dangqianliushui = bbb;
                 // Rows are cleared first so that Fill does not append the new emp row after the
                 // previous ticket's rows.
                 ds.Clear();
@@ -242,7 +243,7 @@ namespace GZ001
         /// so the report can bind to emp alone. All failures are swallowed, so the caller cannot
         /// tell whether emp changed.
         /// </summary>
-        private void tianchongemp(string liushuihaoii,string jiajian) 
+        protected void tianchongemp(string liushuihaoii,string jiajian) 
         {
             try 
             {
@@ -569,6 +570,7 @@ namespace GZ001
                 int aaa = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) - 1;
                 string bbb = aaa.ToString().PadLeft(7, '0');
                 tianchongemp(bbb,"jian");
+                Form1denglu.Current.dangqianliushui = bbb;
                 ds.Clear();
                 try
                 {

@@ -988,7 +988,7 @@ namespace GZ001
             DataTable table = this.dtInfo.Clone();
             // On the last page the end index is the row count, not a full page. With 37 rows and
             // 15 per page, page 3 imports rows 30 to 36.
-            if (this.pageCurrent == this.pageCount)
+            if (this.pageCurrent >= this.pageCount)
             {
                 num2 = this.nMax;
             }

@@ -28,7 +28,7 @@ namespace GZ001.Tests
 
         static List<string> Wenzi(Form f)
         {
-            Viewer v = (Viewer)f.GetType().GetField("viewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Viewer v = (Viewer)(f is frmShowAR ? typeof(frmShowAR) : f.GetType()).GetField("viewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
             Assert.Single(v.Document.Pages);
             return v.Document.Pages[0].Items.Select(i => i.Text).ToList();
         }
@@ -43,7 +43,7 @@ namespace GZ001.Tests
             f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
-        // Built-in preview: emp shown in Biaozhun1, then 下一单 fills emp from the next serial and shows it
+        // Built-in preview: emp shown in Biaozhun1, then each 下一单 fills emp from the next serial and shows it
         [Fact]
         public void MaopiView_YulanXiayidan()
         {
@@ -53,7 +53,8 @@ namespace GZ001.Tests
             MaopiView f = new MaopiView("yulan", "Biaozhun1", ds, "20240101 0000001", "0");
             f.Show();
             Assert.Contains("编号: 0000001", Wenzi(f));
-            main.dangqianliushui = "20261213 0000123";
+            main.dangqianliushui = "20261213 0000122";
+            Anniu(f, "button4_Click");
             Anniu(f, "button4_Click");
             List<string> w = Wenzi(f);
             Assert.Contains("编号: 0000124", w);
@@ -62,7 +63,7 @@ namespace GZ001.Tests
             f.Close();
         }
 
-        // Custom-layout preview (report\bangdan.rpx): emp shown, then 上一单 shows the previous serial
+        // Custom-layout preview (report\bangdan.rpx): emp shown, then each 上一单 shows the previous serial
         [Fact]
         public void FrmShowAR_ZidingyiShangyidan()
         {
@@ -70,12 +71,26 @@ namespace GZ001.Tests
             frmShowAR f = new frmShowAR("20240101 0000001", "0");
             f.Show();
             Assert.Contains("20240101 0000001", Wenzi(f));
-            main.dangqianliushui = "20261213 0000124";
+            main.dangqianliushui = "20261213 0000125";
+            Anniu(f, "button3_Click");
             Anniu(f, "button3_Click");
             List<string> w = Wenzi(f);
             Assert.Contains(" 0000123", w);
             Assert.Contains("苏A00123", w);
             Assert.Contains(DateTime.Today.AddHours(8).AddMinutes(20).ToString("yyyy-MM-dd HH:mm:ss"), w);
+            f.Close();
+        }
+
+        // 磅单预览 (yulan.yulan3's form): the serial handed to it is the one shown
+        [Fact]
+        public void FrmShowAR22_YulanGeidingLiushui()
+        {
+            Qidong();
+            frmShowAR22 f = new frmShowAR22("20261213 0000124", "0");
+            f.Show();
+            List<string> w = Wenzi(f);
+            Assert.Contains(" 0000124", w);
+            Assert.Contains("浙B00124", w);
             f.Close();
         }
 

@@ -137,7 +137,8 @@ namespace GZ001.Tests
             f.Close();
         }
 
-        // Tare list fill in kg: tare weighed first is the entry time; the tare is written in words
+        // Tare list fill in kg: tare weighed first is the entry time; the tare is written in words;
+        // voiding the last waiting record empties the list
         [Fact]
         public void PizhongBdtianchong_PizhongXianRuchang()
         {
@@ -153,6 +154,9 @@ namespace GZ001.Tests
             Assert.Equal("壹万", r["daxie"]);
             Assert.Equal(D(8, 0), r["ruchangshijian"]);
             Assert.Equal(D(8, 45), r["chuchangshijian"]);
+            Jichu.Zhixing("UPDATE chengzhong set wancheng='4' where liushuihao=? ", "20261213 0000124");
+            f.ReloadData();
+            Assert.Equal(0, K<DataGridView>(f, "dgvInfo").Rows.Count);
             f.Close();
         }
     }
