@@ -632,9 +632,9 @@ namespace GZ001
                     scon.Close();
 
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
@@ -689,8 +689,8 @@ namespace GZ001
                         {
                             // 执行SQL语句
                             OleDbCommand scmd2 = new OleDbCommand(sqlstr2, scon2);
-                            // Column 0 holds liushuihao. With no current cell this throws and the
-                            // void is silently skipped.
+                            // Column 0 holds liushuihao. With no current cell this throws, the void
+                            // is skipped and the error is shown.
                             scmd2.Parameters.AddWithValue("?", dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString());
                             scon2.Open();
                             scmd2.ExecuteNonQuery();
@@ -699,9 +699,9 @@ namespace GZ001
                             Form1denglu.Current.data();
                             MessageBox.Show("作废成功!");
                         }
-                        catch
+                        catch (Exception ex)
                         {
-
+                            MessageBox.Show(ex.Message);
                         }
                         finally
                         {
@@ -1021,8 +1021,8 @@ namespace GZ001
                         AddText(scmd3, Form1denglu.Current.bei7name);
                         AddText(scmd3, Form1denglu.Current.danjianame);
                         AddText(scmd3, Form1denglu.Current.jinename);
-                        AddText(scmd3, Form1denglu.Current.maozhongname);
-                        AddText(scmd3, Form1denglu.Current.pizhongname);
+                        AddText(scmd3, Form1denglu.Current.maozhongsibangname);
+                        AddText(scmd3, Form1denglu.Current.pizhongsibangname);
                         AddText(scmd3, Form1denglu.Current.maozhongname);
                         AddText(scmd3, Form1denglu.Current.pizhongname);
                         AddText(scmd3, Form1denglu.Current.jingzhongname);
@@ -1033,16 +1033,18 @@ namespace GZ001
                         scmd3.ExecuteNonQuery();
                         scon1.Close();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                     finally
                     {
                         scon1.Close();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {

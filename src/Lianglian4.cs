@@ -693,19 +693,24 @@ namespace GZ001
 
 			if (Form1denglu.main.liushuihaoriqi == "1")
 			{
-				// The number must contain a space. Everything from the first space onward is kept,
-				// so "A 12" becomes "编号: 12". Without a space, Substring(-1) throws.
-				label10.Text = "编号:" + label10.Text.Substring(kongge(label10.Text));
+				// Everything from the first space onward is kept, so "A 12" becomes "编号: 12".
+				// Text without a space is kept whole.
+				label10.Text = "编号:" + label10.Text.Substring(System.Math.Max(kongge(label10.Text), 0));
 			}
 			// The text must parse as a date under the current culture, or a FormatException is
 			// thrown. The output uses a two-digit year and a 24-hour clock.
 			label16.Text = System.DateTime.Parse(label16.Text).ToString("过磅日期:yy年MM月dd日 HH:mm:ss");
 
 
-			// Texts longer than 10 characters switch to 11pt bold so they fit the 2.125-wide cell.
+			// Texts longer than 10 characters switch to 11pt bold so they fit the 2.125-wide cell;
+			// shorter ones get the layout's 12pt back.
 			if (label8.Text.Length >10)
 			{
 				this.label8.Font = new System.Drawing.Font("宋体", 11, System.Drawing.FontStyle.Bold);
+			}
+			else
+			{
+				this.label8.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
 			}
 			label17.Text =  Form1denglu.main.yilian;
 			label18.Text =  Form1denglu.main.erlian;

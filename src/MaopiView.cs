@@ -441,9 +441,7 @@ namespace GZ001
                     crl9.Run(true);
                     viewer1.Document = crl9.Document;
 					break;
-                // An unknown layout name runs WeighbridgeTicketReport but leaves viewer1.Document
-                // unchanged. The viewer keeps its previous document, which on first load is the
-                // empty one from InitializeComponent.
+                // An unknown layout name shows the ticket in WeighbridgeTicketReport.
                 default:
                     WeighbridgeTicketReport cr1 = new WeighbridgeTicketReport();
                     if (ds !=null)
@@ -451,6 +449,7 @@ namespace GZ001
                         cr1.DataSource = ds.Tables[0].DefaultView;
                     }
                     cr1.Run(true);
+                    viewer1.Document = cr1.Document;
 					break;
             }
         }
@@ -680,7 +679,7 @@ namespace GZ001
                 tianchongemp(liushuihaoii,"jian");
                 Form1denglu.Current.dangqianliushui =liushuihaoii;
                 
-                // emp is reloaded after tianchongemp. tianchongemp swallows its own errors, so if
+                // emp is reloaded after tianchongemp. tianchongemp shows its own errors, so if
                 // the update failed, the preview shows whatever emp held before. This local ds
                 // shadows the field until the assignment to this.ds below.
                 DataSet ds =new DataSet();
@@ -726,10 +725,10 @@ namespace GZ001
                 {
                     string sqlstr="select liushuihao,chehao,pinming,danwei,guige,maozhong,pizhong,jingzhong,kou1,kou2,kou3,shijikouliang,shizhong,kehuriqi,danjia,jine,jine2,bei1,bei2,bei3,bei4,bei5,bei6,bei7,bei8,bei9,bei10,bei11,bei12,bei13,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,jinedaxie,dayincishu,wancheng,kou4,kou5 from chengzhong where liushuihao like ? ";
                     OleDbCommand mycomm =new OleDbCommand(sqlstr,myscon);
-                    // The number is wrapped in % on both sides, so any liushuihao containing these
-                    // seven digits matches. When several rows match, each pass of the loop
-                    // overwrites reportInfo1, and the last row read wins.
-                    mycomm.Parameters.AddWithValue("?","%" + liushuihaoii +"%");
+                    // Any liushuihao whose part after a space is these seven digits matches. When
+                    // several rows match, each pass of the loop overwrites reportInfo1, and the
+                    // last row read wins.
+                    mycomm.Parameters.AddWithValue("?","% " + liushuihaoii);
                     myscon.Open();
                     OleDbDataReader myread = mycomm.ExecuteReader();
                     System.DateTime mzdate;
@@ -897,9 +896,12 @@ namespace GZ001
                     }
                     myread.Close();
                     myscon.Close();
-                    duquchenggong =true;
+                    duquchenggong =reportInfo1.liushuihao !=null;
                 }
-                catch{}
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 finally
                 {
                     myscon.Close();
@@ -908,9 +910,8 @@ namespace GZ001
 
                 #endregion 赋数据库值
 
-                // The update is skipped only when the read threw. If no chengzhong row matched,
-                // the read still counts as successful, and emp is overwritten from a ReportInfo
-                // whose fields were never assigned.
+                // The update is skipped when the read threw or no chengzhong row matched, so emp
+                // keeps the ticket it held.
                 if(!duquchenggong)
                 {
                     return;
@@ -1022,7 +1023,7 @@ namespace GZ001
                         GZ001.Form1denglu.Current.bei5name, GZ001.Form1denglu.Current.bei6name,
                         GZ001.Form1denglu.Current.bei7name,
                         GZ001.Form1denglu.Current.danjianame, GZ001.Form1denglu.Current.jinename,
-                        GZ001.Form1denglu.Current.maozhongname, GZ001.Form1denglu.Current.pizhongname,
+                        GZ001.Form1denglu.Current.maozhongsibangname, GZ001.Form1denglu.Current.pizhongsibangname,
                         GZ001.Form1denglu.Current.maozhongname, GZ001.Form1denglu.Current.pizhongname,
                         GZ001.Form1denglu.Current.jingzhongname, GZ001.Form1denglu.Current.shizhongname,
                         GZ001.Form1denglu.Current.kou1name, GZ001.Form1denglu.Current.kou2name,
@@ -1044,7 +1045,10 @@ namespace GZ001
                     myscon0.Close();
                     
                 }
-                catch{}
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 finally
                 {
                     myscon0.Close();

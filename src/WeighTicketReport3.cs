@@ -110,10 +110,9 @@ namespace GZ001
             this.label44.Text = this.label44.Text + " " + Form1denglu.main.kgdun;
             this.label32.Text = this.label32.Text + " %";
             this.label34.Text = this.label34.Text + " %";
-            // The serial text must contain a space. Without one, kongge returns -1 and Substring
-            // throws. The prefix is replaced by the label text, and the part from the first space
-            // onward is kept.
-            this.label10.Text = "编号:" + this.label10.Text.Substring(this.kongge(this.label10.Text));
+            // The prefix is replaced by the label text, and the part from the first space onward
+            // is kept. Text without a space is kept whole.
+            this.label10.Text = "编号:" + this.label10.Text.Substring(Math.Max(this.kongge(this.label10.Text), 0));
             // The bound value must parse as a date in the current culture, or this throws. The
             // year prints as two digits.
             this.label16.Text = DateTime.Parse(this.label16.Text).ToString("日期:yy年MM月dd日 HH:mm:ss");

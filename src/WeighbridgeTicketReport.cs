@@ -35,8 +35,8 @@ namespace GZ001
             label28.Text = label28.Text + " " + Form1denglu.main.kgdun;
 
             // Keeps the text from the first space on, space included, so "NO 0012" becomes "编号:
-            // 0012". Text without a space makes kongge return -1, and Substring then throws.
-            label10.Text = "编号:" + label10.Text.Substring(kongge(label10.Text));
+            // 0012". Text without a space is kept whole.
+            label10.Text = "编号:" + label10.Text.Substring(Math.Max(kongge(label10.Text), 0));
 
             // A blank label20 is swapped for label21, so only one of the two is printed.
             if (label20.Text.Trim().Length == 0)

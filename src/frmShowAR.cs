@@ -240,8 +240,8 @@ namespace GZ001
 
         /// <summary>
         /// Copies one chengzhong record, matched by number, into emp with the configured captions
-        /// so the report can bind to emp alone. All failures are swallowed, so the caller cannot
-        /// tell whether emp changed.
+        /// so the report can bind to emp alone. A failure is shown to the user, and emp is left
+        /// as it was when the record cannot be read.
         /// </summary>
         protected void tianchongemp(string liushuihaoii,string jiajian) 
         {
@@ -257,11 +257,10 @@ namespace GZ001
                 {
                     string sql = "select liushuihao,chehao,pinming,danwei,guige,maozhong,pizhong,jingzhong,kou1,kou2,kou3,shijikouliang,shizhong,kehuriqi,danjia,jine,jine2,bei1,bei2,bei3,bei4,bei5,bei6,bei7,bei8,bei9,bei10,bei11,bei12,bei13,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,jinedaxie,dayincishu,wancheng,kou4,kou5 from chengzhong where liushuihao like ? ";
                     OleDbCommand cmd = new OleDbCommand(sql, cn);
-                    // The pattern matches any stored number that contains the seven digits
-                    // anywhere. Each matching row overwrites rinfo in turn, so the last row read
-                    // is the one written to emp. With no match, rinfo keeps its initial values and
-                    // the UPDATE still runs.
-                    cmd.Parameters.AddWithValue("?", "%" + liushuihaoii + "%");
+                    // The pattern matches any stored number whose part after a space is the seven
+                    // digits. Each matching row overwrites rinfo in turn, so the last row read is
+                    // the one written to emp. With no match, emp is left unchanged.
+                    cmd.Parameters.AddWithValue("?", "% " + liushuihaoii);
                     cn.Open();
                     OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -443,6 +442,10 @@ namespace GZ001
                     // connection.
                     dr.Close();
                     cn.Close();
+                    if (rinfo.liushuihao == null)
+                    {
+                        return;
+                    }
                     try
                     {
                         List<object> values = new List<object>();
@@ -508,9 +511,9 @@ namespace GZ001
                         sqlii = sqlii + " jinename =?,";
                         values.Add(Form1denglu.Current.jinename);
                         sqlii = sqlii + " maozhongsibangname =?,";
-                        values.Add(Form1denglu.Current.maozhongname);
+                        values.Add(Form1denglu.Current.maozhongsibangname);
                         sqlii = sqlii + " pizhongsibangname =?,";
-                        values.Add(Form1denglu.Current.pizhongname);
+                        values.Add(Form1denglu.Current.pizhongsibangname);
                         sqlii = sqlii + " maozhongname  =?,";
                         values.Add(Form1denglu.Current.maozhongname);
                         sqlii = sqlii + " pizhongname =?,";
@@ -538,8 +541,9 @@ namespace GZ001
                         cmmmm.ExecuteNonQuery();
                         cnn.Close();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                     finally
                     {
@@ -549,7 +553,10 @@ namespace GZ001
 
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 finally 
                 {
                     cn.Close();

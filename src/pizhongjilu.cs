@@ -155,7 +155,9 @@ namespace GZ001
                             Form1denglu.Current.data();
                             MessageBox.Show("作废成功!");
                         }
-                        catch {
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
                         }
                         finally
                         {
@@ -437,8 +439,8 @@ namespace GZ001
                             Form1denglu.Current.bei7name,
                             Form1denglu.Current.danjianame,
                             Form1denglu.Current.jinename,
-                            Form1denglu.Current.maozhongname,
-                            Form1denglu.Current.pizhongname,
+                            Form1denglu.Current.maozhongsibangname,
+                            Form1denglu.Current.pizhongsibangname,
                             Form1denglu.Current.maozhongname,
                             Form1denglu.Current.pizhongname,
                             Form1denglu.Current.jingzhongname,
@@ -458,16 +460,18 @@ namespace GZ001
                         command2.ExecuteNonQuery();
                         connection2.Close();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                     finally
                     {
                         connection2.Close();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
@@ -694,8 +698,9 @@ namespace GZ001
                     }
                     connection.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {

@@ -40,6 +40,7 @@ namespace GZ001
                 // ShowDialog blocks until the preview is closed, so the caller continues only
                 // after the user has finished with it.
                 f.ShowDialog();
+                f.Dispose();
         }
 
         /// <summary>
@@ -51,6 +52,7 @@ namespace GZ001
                 // data it needs itself, because no DataSet is handed over here.
                 frmShowAR f = new frmShowAR(liushuihao, dayincishus);
                 f.ShowDialog();
+                f.Dispose();
         }
 
         /// <summary>
@@ -62,13 +64,14 @@ namespace GZ001
                 // closed.
                 frmShowAR22 f = new frmShowAR22( liushuihao, dayincishus);
                 f.ShowDialog();
+                f.Dispose();
         }
         //化验单
         public static void dayinhuayan()
         {
             // The fill runs outside the try block, so a database or connection failure reaches the
-            // caller. Failures in loading the layout or printing, by contrast, are silently
-            // ignored.
+            // caller. Failures in loading the layout or printing, by contrast, are shown in a
+            // message box.
             DataSet EMPds = new DataSet();
             OleDbDataAdapter oledbda;
             oledbda = new OleDbDataAdapter("select * from emphuayan", Form1denglu.main.SQL);
@@ -98,7 +101,7 @@ namespace GZ001
                     // and turned into inches with the 0.3937 factor. For example, a width of "21"
                     // becomes 8.2677 inches, which rounds to "8.27" and then becomes 827. That is
                     // the hundredths-of-an-inch unit that PaperSize expects. Text that is not a
-                    // number makes double.Parse throw, and the empty catch below swallows it, so
+                    // number makes double.Parse throw, and the catch below shows the error, so
                     // nothing prints.
                     double jjkuan = double.Parse(Form1denglu.main.huayandankuan) * 0.3937;
                     double jjgao = double.Parse(Form1denglu.main.huayandangao) * 0.3937;
@@ -121,8 +124,8 @@ namespace GZ001
                     newpaper.Height = 367;
                 }
                 // The lab slip is built from the layout file at huayanbangdanfile instead of a
-                // compiled report class. A missing or invalid file ends in the empty catch, and
-                // nothing prints.
+                // compiled report class. A missing or invalid file ends in the catch, which shows
+                // the error, and nothing prints.
                 rpt = new DataDynamics.ActiveReports.ActiveReport3();
                 rpt.LoadLayout(Form1denglu.main.huayanbangdanfile);
                 // Tables[0] is the "emphuayan" table, the only one filled into this DataSet. An
@@ -143,9 +146,9 @@ namespace GZ001
                 rpt.Document.Print(false, false,false);
                 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -158,8 +161,8 @@ namespace GZ001
         public static void dayin(string bangdan, string dayincishu)
         {
             // The fill runs before either branch, so a database failure reaches the caller for
-            // both built-in and custom slips. Only the custom-layout branch swallows its own
-            // errors.
+            // both built-in and custom slips. Only the custom-layout branch catches its own
+            // errors and shows them.
             DataSet EMPds = new DataSet();
             OleDbDataAdapter oledbda;
             oledbda = new OleDbDataAdapter("select * from emp", Form1denglu.main.SQL);
@@ -643,8 +646,8 @@ namespace GZ001
                     // switch.
                     rpt = new DataDynamics.ActiveReports.ActiveReport3();
                     // The weighing slip layout comes from the bangdanfile path. A missing or
-                    // unreadable file ends in the empty catch, so the call returns without
-                    // printing.
+                    // unreadable file ends in the catch, which shows the error, so the call
+                    // returns without printing.
                     rpt.LoadLayout(Form1denglu.main.bangdanfile);
                     // Tables[0] is the "emp" table, the only one filled into this DataSet.
                     rpt.DataSource = EMPds.Tables[0].DefaultView;
@@ -659,9 +662,9 @@ namespace GZ001
 
                     rpt.Document.Print(false, false,false);
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

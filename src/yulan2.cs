@@ -31,6 +31,7 @@ namespace GZ001
 
             MaopiView2 fr0 = new MaopiView2(s,ds0);
             fr0.ShowDialog();
+            fr0.Dispose();
         }
 
         public static void dayin(ReportInfo2 YinReportInfo)
@@ -75,8 +76,8 @@ namespace GZ001
                     // date part before it is dropped.
                     YinReportInfo.liushuihao = YinReportInfo.liushuihao.Replace("预存", " ");
                     // Keeps the text from the first space onward, including that space. With no
-                    // space at all, IndexOf gives -1 and Substring throws.
-                    YinReportInfo.liushuihao = YinReportInfo.liushuihao.Substring(kongge(YinReportInfo.liushuihao));
+                    // space at all, the whole text is kept.
+                    YinReportInfo.liushuihao = YinReportInfo.liushuihao.Substring(System.Math.Max(kongge(YinReportInfo.liushuihao), 0));
                 }
 
                 rpt = new ActiveReport3();

@@ -43,7 +43,8 @@ namespace GZ001.Tests
             f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
-        // Built-in preview: emp shown in Biaozhun1, then each 下一单 fills emp from the next serial and shows it
+        // Built-in preview: emp shown in Biaozhun1, then each 下一单 fills emp from the next serial and shows it,
+        // the weighers' captions from their settings
         [Fact]
         public void MaopiView_YulanXiayidan()
         {
@@ -60,10 +61,12 @@ namespace GZ001.Tests
             Assert.Contains("编号: 0000124", w);
             Assert.Contains("浙B00124", w);
             Assert.DoesNotContain("苏A12345", w);
+            Assert.Equal("毛重司磅员", JiluTests.Biao("select * from emp").Rows[0]["maozhongsibangname"]);
             f.Close();
         }
 
-        // Custom-layout preview (report\bangdan.rpx): emp shown, then each 上一单 shows the previous serial
+        // Custom-layout preview (report\bangdan.rpx): emp shown, then each 上一单 shows the previous serial;
+        // 下一单 to a serial with no record (only a longer one holding its digits) keeps the ticket
         [Fact]
         public void FrmShowAR_ZidingyiShangyidan()
         {
@@ -78,6 +81,12 @@ namespace GZ001.Tests
             Assert.Contains(" 0000123", w);
             Assert.Contains("苏A00123", w);
             Assert.Contains(DateTime.Today.AddHours(8).AddMinutes(20).ToString("yyyy-MM-dd HH:mm:ss"), w);
+            JiluTests.Jilu("20261213 10000125", "1", "1", DateTime.Now, DateTime.Now, "皖C10125");
+            Anniu(f, "button4_Click");
+            Anniu(f, "button4_Click");
+            w = Wenzi(f);
+            Assert.Contains(" 0000124", w);
+            Assert.Contains("浙B00124", w);
             f.Close();
         }
 
@@ -91,6 +100,20 @@ namespace GZ001.Tests
             List<string> w = Wenzi(f);
             Assert.Contains(" 0000124", w);
             Assert.Contains("浙B00124", w);
+            f.Close();
+        }
+
+        // A serial without a space is shown whole after 编号:
+        [Fact]
+        public void MaopiView_LiushuihaoWuKongge()
+        {
+            Qidong();
+            Jichu.Zhixing("update emp set liushuihao=?", "0000125");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(JiluTests.Biao("select * from emp").Copy());
+            MaopiView f = new MaopiView("yulan", "Biaozhun1", ds, "0000125", "0");
+            f.Show();
+            Assert.Contains("编号:0000125", Wenzi(f));
             f.Close();
         }
 
@@ -132,6 +155,21 @@ namespace GZ001.Tests
             List<string> w = rpt.Document.Pages[0].Items.Select(i => i.Text).ToList();
             Assert.Contains("12.5", w);
             Assert.Contains("王五", w);
+        }
+
+        // Printing errors are shown and nothing prints: a lab-slip width that is not a number, a
+        // custom layout file that is missing
+        [Fact]
+        public void Dayin_CuowuTishi()
+        {
+            Form2main main = Qidong();
+            main.huayandanleixing = "其它尺寸";
+            main.huayandankuan = "";
+            Assert.Single(Jichu.Tishi(yulan.dayinhuayan));
+            main.bangdangeshi = "自定义磅单";
+            main.bangdanfile = "report\\wu.rpx";
+            Assert.Single(Jichu.Tishi(() => yulan.dayin("Biaozhun1", "0")));
+            Assert.False(Directory.Exists(Print));
         }
     }
 }

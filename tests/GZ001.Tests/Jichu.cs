@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,6 +49,36 @@ namespace GZ001.Tests
             File.Delete(Path.Combine(Mulu, "data", "gz001.db"));
             Program.Qidong();
             return Form1denglu.main;
+        }
+
+        /// <summary>Runs a, closing each message box it shows (Mono's own box form); returns their texts.</summary>
+        public static List<string> Tishi(Action a)
+        {
+            Type t = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+            List<string> tishi = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType() == t)
+                    {
+                        tishi.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.Close();
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                a();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return tishi;
         }
 
         /// <summary>Runs one statement on the program's database, values bound to ? in order.</summary>

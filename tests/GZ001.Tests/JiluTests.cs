@@ -113,7 +113,8 @@ namespace GZ001.Tests
             f.Close();
         }
 
-        // Fill for reprint in 吨: weights /1000, serial from its space, gross weighed first is the entry time
+        // Fill for reprint in 吨: weights /1000, serial from its space, gross weighed first is the entry time,
+        // the weighers' captions from their settings; a record that cannot be read is reported
         [Fact]
         public void Bdtianchong_DunRuchangChuchang()
         {
@@ -134,10 +135,15 @@ namespace GZ001.Tests
             Assert.Equal("贰拾伍点叁肆", r["daxie"]);
             Assert.Equal(D(8, 0), r["ruchangshijian"]);
             Assert.Equal(D(8, 30), r["chuchangshijian"]);
+            Assert.Equal("毛重司磅员", r["maozhongsibangname"]);
+            Assert.Equal("皮重司磅员", r["pizhongsibangname"]);
+            Jichu.Zhixing("update chengzhong set riqi='无' where liushuihao=?", "20261213 0000123");
+            Assert.Single(Jichu.Tishi(() => f.GetType().GetMethod("bdtianchong", F).Invoke(f, null)));
             f.Close();
         }
 
         // Tare list fill in kg: tare weighed first is the entry time; the tare is written in words;
+        // the tare weigher's caption from its setting;
         // voiding the last waiting record empties the list
         [Fact]
         public void PizhongBdtianchong_PizhongXianRuchang()
@@ -154,6 +160,7 @@ namespace GZ001.Tests
             Assert.Equal("壹万", r["daxie"]);
             Assert.Equal(D(8, 0), r["ruchangshijian"]);
             Assert.Equal(D(8, 45), r["chuchangshijian"]);
+            Assert.Equal("皮重司磅员", r["pizhongsibangname"]);
             Jichu.Zhixing("UPDATE chengzhong set wancheng='4' where liushuihao=? ", "20261213 0000124");
             f.ReloadData();
             Assert.Equal(0, K<DataGridView>(f, "dgvInfo").Rows.Count);

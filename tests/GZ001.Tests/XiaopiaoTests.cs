@@ -130,6 +130,8 @@ namespace GZ001.Tests
             var texts = Wenzi(Rpt().Document);
             Assert.Contains(" 0001", texts);
             Assert.DoesNotContain("20261213预存0001", texts);
+            yulan2.dayin(Info("0002"));
+            Assert.Contains("0002", Wenzi(Rpt().Document));
             main.Close();
         }
     }
