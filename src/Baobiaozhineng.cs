@@ -195,6 +195,8 @@ namespace GZ001
             xlApp.Visible = true;//默认该属性的值为false，所以当生成对象之后，不会显示打开excel窗口，所以把该属性设置为true就可以显示了
 
             Workbook xlBook = xlApp.Workbooks.Add(Nothing);
+            try
+            {
             Worksheet xlSheet = (Worksheet)xlBook.ActiveSheet;
             xlSheet.Visible = XlSheetVisibility.xlSheetVisible;
 
@@ -274,20 +276,18 @@ namespace GZ001
             ((Range)xlApp.Columns["V", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
             ((Range)xlApp.Columns["W", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
             ((Range)xlApp.Columns["X", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            try
-            {
-                // The file goes into the fixed export folder. If SaveAs fails, no file exists, and
-                // the caller's File.Exists check skips opening it.
+                // The file goes into the fixed export folder. If filling or SaveAs fails, the error
+                // is shown, no file exists, and the caller's File.Exists check skips opening it.
                 xlBook.SaveAs(string.Format("{0}\\{1}", "D:\\称重粮食版导出EXCEL\\智能报表查询结果", strExcelFileName), Type.Missing, null, null, false, false, XlSaveAsAccessMode.xlNoChange, ConflictOption.OverwriteChanges, null, null, null, null);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Closing with false discards the workbook without a prompt. Quit then ends the
-                // Excel instance. Both run even when saving failed.
+                // Excel instance. Both run even when filling or saving failed.
                 xlBook.Close(false, Nothing, Nothing);
                 xlApp.Quit();
 
@@ -317,7 +317,7 @@ namespace GZ001
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         //查询
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -330,9 +330,9 @@ namespace GZ001
 
 
                 // The dialog's result holds the query text followed by the "!!!" marker, and only
-                // the part before the marker is kept. If the marker is absent, IndexOf gives -1,
-                // Substring throws, the catch below ends the click, and sql keeps its previous
-                // query.
+                // the part before the marker is kept. If the marker is absent (the dialog was
+                // cancelled), the click ends here and sql keeps its previous query.
+                if (kongge1(yonghuming) < 0) return;
                 sql = yonghuming.Substring(0, kongge1(yonghuming));
                 // Only the exact text "by riqi desc" is turned round, so the report lists records
                 // by riqi oldest first. Any other spacing or case leaves the order as the dialog
@@ -340,7 +340,7 @@ namespace GZ001
                 sql = sql.Replace("by riqi desc", "by riqi asc");
                 data(sql);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         /// <summary>
@@ -487,9 +487,9 @@ namespace GZ001
                 }
                 objCon.Close();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }

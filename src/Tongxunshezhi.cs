@@ -58,13 +58,14 @@ namespace GZ001
         /// </summary>
         private void tongxunshezhi1()
         {
+            System.IO.FileStream fs = null;
             try
             {
                 // canshu.pam is read one value per line in a fixed order: port, four serial
                 // settings, a text value, a scale value, model, an "on" flag, then two more
                 // fields. Reordering these reads shifts every later field.
                 string paths = Application.StartupPath + "\\tongxun\\canshu.pam";
-                System.IO.FileStream fs = new System.IO.FileStream(paths, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fs = new System.IO.FileStream(paths, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.StreamReader si = new System.IO.StreamReader(fs);
                 comboBox1.Text = si.ReadLine();
                 // ReadLine returns null at end of file, so a short file throws here; the catch
@@ -92,8 +93,8 @@ namespace GZ001
                     comboBox6.Text = si.ReadLine();
                 }
 
-                // Closing only runs when every read succeeds; an exception skips both closes and
-                // leaves the file handle open until collected.
+                // These closes only run when every read succeeds; after an exception the finally
+                // below closes the file.
                 fs.Close();
                 si.Close();
 
@@ -103,6 +104,10 @@ namespace GZ001
             {
                 MessageBox.Show("主程序读取通讯参数错误！");
 
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
             }
         }
 
@@ -131,6 +136,7 @@ namespace GZ001
             comboBox16.Text = "COM2";
 
 
+            System.IO.FileStream fs = null, fs2 = null;
             try
             {
 
@@ -155,7 +161,7 @@ namespace GZ001
                 // This reads the same file again after the constructor did, but also expects five
                 // more lines after the two read there, and it maps the scale value.
                 string paths = Application.StartupPath + "\\tongxun\\canshu.pam";
-                System.IO.FileStream fs = new System.IO.FileStream(paths, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fs = new System.IO.FileStream(paths, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.StreamReader si = new System.IO.StreamReader(fs);
                 comboBox1.Text = si.ReadLine().Trim();
                 comboBox2.Text = si.ReadLine().Trim();
@@ -229,12 +235,12 @@ namespace GZ001
 
 
                 // The second indicator file is read only in two-scale mode; checkBox3 records
-                // which mode loaded. A missing canshu2.pam falls into the silent catch with
-                // checkBox3 left unchanged.
+                // which mode loaded. A missing canshu2.pam falls into the catch, which shows the
+                // error, with checkBox3 left unchanged.
                 if (Form1denglu.main.danshuang == "2")
                 {
                     string paths2 = Application.StartupPath + "\\tongxun\\canshu2.pam";
-                    System.IO.FileStream fs2 = new System.IO.FileStream(paths2, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    fs2 = new System.IO.FileStream(paths2, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     System.IO.StreamReader si2 = new System.IO.StreamReader(fs2);
                     comboBox16.Text = si2.ReadLine().Trim();
                     comboBox14.Text = si2.ReadLine().Trim();
@@ -316,7 +322,12 @@ namespace GZ001
             }
             catch
             {
-
+                MessageBox.Show("主程序读取通讯参数错误！");
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
+                if (fs2 != null) fs2.Close();
             }
         }
 
