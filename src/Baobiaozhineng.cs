@@ -197,85 +197,85 @@ namespace GZ001
             Workbook xlBook = xlApp.Workbooks.Add(Nothing);
             try
             {
-            Worksheet xlSheet = (Worksheet)xlBook.ActiveSheet;
-            xlSheet.Visible = XlSheetVisibility.xlSheetVisible;
+                Worksheet xlSheet = (Worksheet)xlBook.ActiveSheet;
+                xlSheet.Visible = XlSheetVisibility.xlSheetVisible;
 
-            int rowIndex = 1;
-            int colIndex = 0;
+                int rowIndex = 1;
+                int colIndex = 0;
 
-            //创建列名称 
-            foreach (DataColumn dc in ds.Columns)
-            {
-                colIndex = colIndex + 1;
-                // Excel cells are 1-based. Row 1 holds the column names and data starts at row 2,
-                // so 3 columns and 2 records fill A1:C3.
-                xlApp.Cells[1, colIndex] = dc.ColumnName;
-            }
-
-            //数据内容 
-            foreach (DataRow dr in ds.Rows)
-            {
-                rowIndex = rowIndex + 1;
-                colIndex = 0;
-
+                //创建列名称 
                 foreach (DataColumn dc in ds.Columns)
                 {
                     colIndex = colIndex + 1;
-                    // Every value is written as text from ToString, so numbers arrive as strings
-                    // and DBNull arrives as an empty cell.
-                    xlApp.Cells[rowIndex, colIndex] = dr[dc.ColumnName].ToString();
+                    // Excel cells are 1-based. Row 1 holds the column names and data starts at row 2,
+                    // so 3 columns and 2 records fill A1:C3.
+                    xlApp.Cells[1, colIndex] = dc.ColumnName;
                 }
-            }
-            ((Range)xlApp.Columns["A", Type.Missing]).ColumnWidth = 19;
-            ((Range)xlApp.Columns["B", Type.Missing]).ColumnWidth = 12;
-            ((Range)xlApp.Columns["C", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["D", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["E", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["F", Type.Missing]).ColumnWidth = 12;
-            ((Range)xlApp.Columns["G", Type.Missing]).ColumnWidth = 12;
-            ((Range)xlApp.Columns["H", Type.Missing]).ColumnWidth = 12;
-            ((Range)xlApp.Columns["I", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["J", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["K", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["L", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["M", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["N", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["O", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["P", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["Q", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["R", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["S", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["T", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["U", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["V", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["W", Type.Missing]).ColumnWidth = 15;
-            ((Range)xlApp.Columns["X", Type.Missing]).ColumnWidth = 15;
-            //设置所有列内容为居中对齐
 
-            ((Range)xlApp.Columns["A", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["B", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["C", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["D", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["E", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["F", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["G", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["H", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["I", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["J", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["K", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["L", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["M", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["N", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["O", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["P", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["Q", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["R", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["S", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["T", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["U", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["V", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["W", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
-            ((Range)xlApp.Columns["X", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                //数据内容 
+                foreach (DataRow dr in ds.Rows)
+                {
+                    rowIndex = rowIndex + 1;
+                    colIndex = 0;
+
+                    foreach (DataColumn dc in ds.Columns)
+                    {
+                        colIndex = colIndex + 1;
+                        // Every value is written as text from ToString, so numbers arrive as strings
+                        // and DBNull arrives as an empty cell.
+                        xlApp.Cells[rowIndex, colIndex] = dr[dc.ColumnName].ToString();
+                    }
+                }
+                ((Range)xlApp.Columns["A", Type.Missing]).ColumnWidth = 19;
+                ((Range)xlApp.Columns["B", Type.Missing]).ColumnWidth = 12;
+                ((Range)xlApp.Columns["C", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["D", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["E", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["F", Type.Missing]).ColumnWidth = 12;
+                ((Range)xlApp.Columns["G", Type.Missing]).ColumnWidth = 12;
+                ((Range)xlApp.Columns["H", Type.Missing]).ColumnWidth = 12;
+                ((Range)xlApp.Columns["I", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["J", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["K", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["L", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["M", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["N", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["O", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["P", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["Q", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["R", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["S", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["T", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["U", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["V", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["W", Type.Missing]).ColumnWidth = 15;
+                ((Range)xlApp.Columns["X", Type.Missing]).ColumnWidth = 15;
+                //设置所有列内容为居中对齐
+
+                ((Range)xlApp.Columns["A", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["B", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["C", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["D", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["E", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["F", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["G", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["H", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["I", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["J", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["K", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["L", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["M", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["N", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["O", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["P", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["Q", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["R", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["S", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["T", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["U", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["V", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["W", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                ((Range)xlApp.Columns["X", Type.Missing]).HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 // The file goes into the fixed export folder. If filling or SaveAs fails, the error
                 // is shown, no file exists, and the caller's File.Exists check skips opening it.
                 xlBook.SaveAs(string.Format("{0}\\{1}", "D:\\称重粮食版导出EXCEL\\智能报表查询结果", strExcelFileName), Type.Missing, null, null, false, false, XlSaveAsAccessMode.xlNoChange, ConflictOption.OverwriteChanges, null, null, null, null);
