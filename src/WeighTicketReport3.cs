@@ -85,9 +85,9 @@ namespace GZ001
         public WeighTicketReport3()
         {
             this.InitializeComponent();
-            // PaperSize takes hundredths of an inch, so 0x32f by 0x16f is 815 x 367, or 8.15 x
-            // 3.67 inches. The 3.33-inch detail band fits on it.
-            System.Drawing.Printing.PaperSize size = new System.Drawing.Printing.PaperSize("Custom Paper Size", 0x32f, 0x16f);
+            // PaperSize takes hundredths of an inch, so 815 by 367 is 8.15 x 3.67 inches. The
+            // 3.33-inch detail band fits on it.
+            System.Drawing.Printing.PaperSize size = new System.Drawing.Printing.PaperSize("Custom Paper Size", 815, 367);
             // This runs after InitializeComponent, so the ticket size replaces the 8.27 x 11.69
             // inch page set there.
             base.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.Custom;
@@ -368,7 +368,7 @@ namespace GZ001
             this.label3.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label3.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label3.DataField = "maozhongname";
-            this.label3.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label3.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label3.HyperLink = null;
             this.label3.Location = (System.Drawing.PointF) resources.GetObject("label3.Location");
             this.label3.Name = "label3";
@@ -381,7 +381,7 @@ namespace GZ001
             this.label4.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label4.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label4.DataField = "pizhongname";
-            this.label4.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label4.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label4.HyperLink = null;
             this.label4.Location = (System.Drawing.PointF) resources.GetObject("label4.Location");
             this.label4.Name = "label4";
@@ -394,7 +394,7 @@ namespace GZ001
             this.label5.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label5.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label5.DataField = "jingzhongname";
-            this.label5.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label5.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label5.HyperLink = null;
             this.label5.Location = (System.Drawing.PointF) resources.GetObject("label5.Location");
             this.label5.Name = "label5";
@@ -406,7 +406,7 @@ namespace GZ001
             this.label8.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label8.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label8.DataField = "bei3";
-            this.label8.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label8.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label8.HyperLink = null;
             this.label8.Location = (System.Drawing.PointF) resources.GetObject("label8.Location");
             this.label8.Name = "label8";
@@ -419,7 +419,7 @@ namespace GZ001
             this.label10.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label10.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label10.DataField = "liushuihao";
-            this.label10.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label10.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label10.HyperLink = null;
             this.label10.Location = (System.Drawing.PointF) resources.GetObject("label10.Location");
             this.label10.Name = "label10";
@@ -431,7 +431,7 @@ namespace GZ001
             this.label11.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label11.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label11.DataField = "pinmingname";
-            this.label11.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label11.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label11.HyperLink = null;
             this.label11.Location = (System.Drawing.PointF) resources.GetObject("label11.Location");
             this.label11.Name = "label11";
@@ -444,7 +444,7 @@ namespace GZ001
             this.label12.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label12.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label12.DataField = "chehaoname";
-            this.label12.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label12.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label12.HyperLink = null;
             this.label12.Location = (System.Drawing.PointF) resources.GetObject("label12.Location");
             this.label12.Name = "label12";
@@ -456,7 +456,7 @@ namespace GZ001
             this.label14.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label14.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label14.DataField = "pinming";
-            this.label14.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label14.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label14.HyperLink = null;
             this.label14.Location = (System.Drawing.PointF) resources.GetObject("label14.Location");
             this.label14.Name = "label14";
@@ -468,7 +468,7 @@ namespace GZ001
             this.label15.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label15.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label15.DataField = "chehao";
-            this.label15.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label15.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label15.HyperLink = null;
             this.label15.Location = (System.Drawing.PointF) resources.GetObject("label15.Location");
             this.label15.Name = "label15";
@@ -480,7 +480,7 @@ namespace GZ001
             this.label16.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label16.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label16.DataField = "riqi";
-            this.label16.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label16.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label16.HyperLink = null;
             this.label16.Location = (System.Drawing.PointF) resources.GetObject("label16.Location");
             this.label16.Name = "label16";
@@ -492,7 +492,7 @@ namespace GZ001
             this.label26.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label26.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label26.DataField = "maozhong";
-            this.label26.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label26.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label26.HyperLink = null;
             this.label26.Location = (System.Drawing.PointF) resources.GetObject("label26.Location");
             this.label26.Name = "label26";
@@ -505,7 +505,7 @@ namespace GZ001
             this.label27.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label27.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label27.DataField = "pizhong";
-            this.label27.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label27.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label27.HyperLink = null;
             this.label27.Location = (System.Drawing.PointF) resources.GetObject("label27.Location");
             this.label27.Name = "label27";
@@ -518,7 +518,7 @@ namespace GZ001
             this.label28.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label28.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label28.DataField = "jingzhong";
-            this.label28.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label28.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label28.HyperLink = null;
             this.label28.Location = (System.Drawing.PointF) resources.GetObject("label28.Location");
             this.label28.Name = "label28";
@@ -539,7 +539,7 @@ namespace GZ001
             this.label17.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label17.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label17.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label17.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label17.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label17.HyperLink = null;
             this.label17.Location = (System.Drawing.PointF) resources.GetObject("label17.Location");
             this.label17.Name = "label17";
@@ -549,7 +549,7 @@ namespace GZ001
             this.label18.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label18.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label18.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label18.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label18.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label18.HyperLink = null;
             this.label18.Location = (System.Drawing.PointF) resources.GetObject("label18.Location");
             this.label18.Name = "label18";
@@ -559,7 +559,7 @@ namespace GZ001
             this.label19.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label19.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label19.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label19.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label19.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label19.HyperLink = null;
             this.label19.Location = (System.Drawing.PointF) resources.GetObject("label19.Location");
             this.label19.Name = "label19";
@@ -571,7 +571,7 @@ namespace GZ001
             this.label2.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label2.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label2.DataField = "danweiname";
-            this.label2.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label2.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label2.HyperLink = null;
             this.label2.Location = (System.Drawing.PointF) resources.GetObject("label2.Location");
             this.label2.Name = "label2";
@@ -594,7 +594,7 @@ namespace GZ001
             this.label9.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label9.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label9.DataField = "guigename";
-            this.label9.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label9.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label9.HyperLink = null;
             this.label9.Location = (System.Drawing.PointF) resources.GetObject("label9.Location");
             this.label9.Name = "label9";
@@ -617,7 +617,7 @@ namespace GZ001
             this.label13.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label13.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label13.DataField = "bei3name";
-            this.label13.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label13.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label13.HyperLink = null;
             this.label13.Location = (System.Drawing.PointF) resources.GetObject("label13.Location");
             this.label13.Name = "label13";
@@ -690,7 +690,7 @@ namespace GZ001
             this.label30.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label30.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label30.DataField = "bei4name";
-            this.label30.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label30.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label30.HyperLink = null;
             this.label30.Location = (System.Drawing.PointF) resources.GetObject("label30.Location");
             this.label30.Name = "label30";
@@ -703,7 +703,7 @@ namespace GZ001
             this.label31.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label31.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label31.DataField = "bei7name";
-            this.label31.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label31.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label31.HyperLink = null;
             this.label31.Location = (System.Drawing.PointF) resources.GetObject("label31.Location");
             this.label31.Name = "label31";
@@ -716,7 +716,7 @@ namespace GZ001
             this.label37.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label37.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label37.DataField = "bei5name";
-            this.label37.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label37.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label37.HyperLink = null;
             this.label37.Location = (System.Drawing.PointF) resources.GetObject("label37.Location");
             this.label37.Name = "label37";
@@ -729,7 +729,7 @@ namespace GZ001
             this.label38.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label38.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label38.DataField = "bei6name";
-            this.label38.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label38.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label38.HyperLink = null;
             this.label38.Location = (System.Drawing.PointF) resources.GetObject("label38.Location");
             this.label38.Name = "label38";
@@ -741,7 +741,7 @@ namespace GZ001
             this.label22.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label22.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label22.DataField = "guige";
-            this.label22.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label22.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label22.HyperLink = null;
             this.label22.Location = (System.Drawing.PointF) resources.GetObject("label22.Location");
             this.label22.Name = "label22";
@@ -753,7 +753,7 @@ namespace GZ001
             this.label39.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label39.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label39.DataField = "bei4";
-            this.label39.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label39.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label39.HyperLink = null;
             this.label39.Location = (System.Drawing.PointF) resources.GetObject("label39.Location");
             this.label39.Name = "label39";
@@ -765,7 +765,7 @@ namespace GZ001
             this.label40.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label40.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label40.DataField = "bei5";
-            this.label40.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label40.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label40.HyperLink = null;
             this.label40.Location = (System.Drawing.PointF) resources.GetObject("label40.Location");
             this.label40.Name = "label40";
@@ -777,7 +777,7 @@ namespace GZ001
             this.label41.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label41.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label41.DataField = "bei6";
-            this.label41.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label41.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label41.HyperLink = null;
             this.label41.Location = (System.Drawing.PointF) resources.GetObject("label41.Location");
             this.label41.Name = "label41";
@@ -789,7 +789,7 @@ namespace GZ001
             this.label42.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label42.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label42.DataField = "bei7";
-            this.label42.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label42.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label42.HyperLink = null;
             this.label42.Location = (System.Drawing.PointF) resources.GetObject("label42.Location");
             this.label42.Name = "label42";
@@ -801,7 +801,7 @@ namespace GZ001
             this.label45.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label45.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label45.DataField = "danwei";
-            this.label45.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label45.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label45.HyperLink = null;
             this.label45.Location = (System.Drawing.PointF) resources.GetObject("label45.Location");
             this.label45.Name = "label45";
@@ -813,7 +813,7 @@ namespace GZ001
             this.label48.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label48.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label48.DataField = "bei1";
-            this.label48.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label48.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label48.HyperLink = null;
             this.label48.Location = (System.Drawing.PointF) resources.GetObject("label48.Location");
             this.label48.Name = "label48";
@@ -825,7 +825,7 @@ namespace GZ001
             this.label49.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label49.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label49.DataField = "bei2";
-            this.label49.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label49.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label49.HyperLink = null;
             this.label49.Location = (System.Drawing.PointF) resources.GetObject("label49.Location");
             this.label49.Name = "label49";
@@ -836,7 +836,7 @@ namespace GZ001
             this.label51.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label51.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label51.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label51.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label51.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label51.HyperLink = null;
             this.label51.Location = (System.Drawing.PointF) resources.GetObject("label51.Location");
             this.label51.Name = "label51";
@@ -846,7 +846,7 @@ namespace GZ001
             this.label52.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label52.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label52.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label52.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label52.Font = new System.Drawing.Font("宋体", 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label52.HyperLink = null;
             this.label52.Location = (System.Drawing.PointF) resources.GetObject("label52.Location");
             this.label52.Name = "label52";
@@ -858,7 +858,7 @@ namespace GZ001
             this.label1.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label1.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label1.DataField = "gongsiname";
-            this.label1.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label1.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
             this.label1.HyperLink = null;
             this.label1.Location = (System.Drawing.PointF) resources.GetObject("label1.Location");
             this.label1.Name = "label1";
@@ -869,7 +869,7 @@ namespace GZ001
             this.label20.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label20.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label20.DataField = "maozhongsibang";
-            this.label20.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label20.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label20.HyperLink = null;
             this.label20.Location = (System.Drawing.PointF) resources.GetObject("label20.Location");
             this.label20.Name = "label20";
@@ -881,7 +881,7 @@ namespace GZ001
             this.label21.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label21.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label21.DataField = "pizhongsibang";
-            this.label21.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label21.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label21.HyperLink = null;
             this.label21.Location = (System.Drawing.PointF) resources.GetObject("label21.Location");
             this.label21.Name = "label21";
@@ -935,7 +935,7 @@ namespace GZ001
             this.label7.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label7.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label7.DataField = "bei1name";
-            this.label7.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label7.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label7.HyperLink = null;
             this.label7.Location = (System.Drawing.PointF) resources.GetObject("label7.Location");
             this.label7.Name = "label7";
@@ -948,7 +948,7 @@ namespace GZ001
             this.label25.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label25.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label25.DataField = "bei2name";
-            this.label25.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label25.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label25.HyperLink = null;
             this.label25.Location = (System.Drawing.PointF) resources.GetObject("label25.Location");
             this.label25.Name = "label25";
@@ -960,7 +960,7 @@ namespace GZ001
             this.label35.Border.LeftStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label35.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label35.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
-            this.label35.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label35.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label35.HyperLink = null;
             this.label35.Location = (System.Drawing.PointF) resources.GetObject("label35.Location");
             this.label35.Name = "label35";
@@ -983,7 +983,7 @@ namespace GZ001
             this.label6.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label6.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label6.DataField = "kou1name";
-            this.label6.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label6.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label6.HyperLink = null;
             this.label6.Location = (System.Drawing.PointF) resources.GetObject("label6.Location");
             this.label6.Name = "label6";
@@ -996,7 +996,7 @@ namespace GZ001
             this.label23.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label23.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label23.DataField = "kou1";
-            this.label23.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label23.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label23.HyperLink = null;
             this.label23.Location = (System.Drawing.PointF) resources.GetObject("label23.Location");
             this.label23.Name = "label23";
@@ -1009,7 +1009,7 @@ namespace GZ001
             this.label24.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label24.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label24.DataField = "kou2name";
-            this.label24.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label24.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label24.HyperLink = null;
             this.label24.Location = (System.Drawing.PointF) resources.GetObject("label24.Location");
             this.label24.Name = "label24";
@@ -1022,7 +1022,7 @@ namespace GZ001
             this.label32.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label32.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label32.DataField = "kou2";
-            this.label32.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label32.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label32.HyperLink = null;
             this.label32.Location = (System.Drawing.PointF) resources.GetObject("label32.Location");
             this.label32.Name = "label32";
@@ -1035,7 +1035,7 @@ namespace GZ001
             this.label33.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label33.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label33.DataField = "kou3name";
-            this.label33.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label33.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label33.HyperLink = null;
             this.label33.Location = (System.Drawing.PointF) resources.GetObject("label33.Location");
             this.label33.Name = "label33";
@@ -1048,7 +1048,7 @@ namespace GZ001
             this.label34.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label34.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label34.DataField = "kou3";
-            this.label34.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label34.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label34.HyperLink = null;
             this.label34.Location = (System.Drawing.PointF) resources.GetObject("label34.Location");
             this.label34.Name = "label34";
@@ -1061,7 +1061,7 @@ namespace GZ001
             this.label36.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label36.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label36.DataField = "shizhongname";
-            this.label36.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label36.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label36.HyperLink = null;
             this.label36.Location = (System.Drawing.PointF) resources.GetObject("label36.Location");
             this.label36.Name = "label36";
@@ -1074,7 +1074,7 @@ namespace GZ001
             this.label44.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label44.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label44.DataField = "shizhong";
-            this.label44.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label44.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label44.HyperLink = null;
             this.label44.Location = (System.Drawing.PointF) resources.GetObject("label44.Location");
             this.label44.Name = "label44";
@@ -1087,7 +1087,7 @@ namespace GZ001
             this.label29.Border.RightStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label29.Border.TopStyle = DataDynamics.ActiveReports.BorderLineStyle.None;
             this.label29.DataField = "taitou";
-            this.label29.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x86);
+            this.label29.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.label29.HyperLink = null;
             this.label29.Location = (System.Drawing.PointF) resources.GetObject("label29.Location");
             this.label29.Name = "label29";
