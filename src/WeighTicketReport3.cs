@@ -90,13 +90,13 @@ namespace GZ001
             System.Drawing.Printing.PaperSize size = new System.Drawing.Printing.PaperSize("Custom Paper Size", 815, 367);
             // This runs after InitializeComponent, so the ticket size replaces the 8.27 x 11.69
             // inch page set there.
-            base.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.Custom;
-            base.Document.Printer.PaperSize = size;
+            this.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.Custom;
+            this.Document.Printer.PaperSize = size;
         }
 
         public void bangdaninit()
         {
-            base.Document.Print(false, false, false);
+            this.Document.Print(false, false, false);
         }
 
         private void detail_Format(object sender, EventArgs e)
@@ -1093,10 +1093,10 @@ namespace GZ001
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.SizeF(6.125f, 0.25f);
             this.label29.Text = "taitou";
-            base.PageSettings.PaperHeight = 11.69f;
-            base.PageSettings.PaperWidth = 8.27f;
-            base.PrintWidth = 7.697916f;
-            base.Script = resources.GetString("$this.Script");
+            this.PageSettings.PaperHeight = 11.69f;
+            this.PageSettings.PaperWidth = 8.27f;
+            this.PrintWidth = 7.697916f;
+            this.Script = resources.GetString("$this.Script");
             this.Sections.Add(this.detail);
             ((System.ComponentModel.ISupportInitialize) this.label3).EndInit();
             ((System.ComponentModel.ISupportInitialize) this.label4).EndInit();

@@ -797,7 +797,7 @@ namespace GZ001
             ((ISupportInitialize)this.bdnInfo).BeginInit();
             this.bdnInfo.SuspendLayout();
             ((ISupportInitialize)this.bdsInfo).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.dgvInfo.AllowUserToAddRows = false;
             style5.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.dgvInfo.AlternatingRowsDefaultCellStyle = style5;
@@ -951,31 +951,31 @@ namespace GZ001
             this.button4.Text = "关 闭";
             this.button4.UseVisualStyleBackColor = false;
             this.button4.Click += new EventHandler(this.button4_Click);
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(784, 560);
-            base.Controls.Add(this.button4);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.bdnInfo);
-            base.Controls.Add(this.button3);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.button1);
-            base.Controls.Add(this.dgvInfo);
+            this.Controls.Add(this.button4);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.bdnInfo);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.dgvInfo);
             this.Icon = (Icon) resources.GetObject("$this.Icon");
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "pizhongjilu";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "pizhongjilu";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "皮重记录";
-            base.Load += new EventHandler(this.pizhongjilu_Load);
+            this.Load += new EventHandler(this.pizhongjilu_Load);
             ((ISupportInitialize)this.dgvInfo).EndInit();
             ((ISupportInitialize)this.bdnInfo).EndInit();
             this.bdnInfo.ResumeLayout(false);
             this.bdnInfo.PerformLayout();
             ((ISupportInitialize)this.bdsInfo).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
         /// <summary>
         /// Returns the index of the first space, or -1 when there is none.
@@ -1054,7 +1054,7 @@ namespace GZ001
         /// </summary>
         public DialogResult ShowDialog(IWin32Window owner, ref string param)
         {
-            DialogResult result = base.ShowDialog(owner);
+            DialogResult result = this.ShowDialog(owner);
             param = this.selectText;
             return result;
         }
