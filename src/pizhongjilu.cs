@@ -344,13 +344,13 @@ namespace GZ001
                         t.kou5name = Form1denglu.Current.kou5name;
                         try
                         {
-                            DateTime time = DateTime.Parse(t.mzsj);
-                            DateTime time2 = DateTime.Parse(t.pzsj);
+                            DateTime maozhongshijian = DateTime.Parse(t.mzsj);
+                            DateTime pizhongshijian = DateTime.Parse(t.pzsj);
                             // The later of the two weighing times is taken as exit and the earlier
                             // as entry, whichever weighing came first. If either time fails to
                             // parse, t keeps the times from whatever record was filled before,
                             // because t is a field reused across calls.
-                            if (time > time2)
+                            if (maozhongshijian > pizhongshijian)
                             {
                                 t.chuchangshijian = t.mzsj;
                                 t.ruchangshijian = t.pzsj;
@@ -374,7 +374,7 @@ namespace GZ001
                         // must list its items in exactly the order of the placeholders here.
                         // Adding, removing or moving a column in one place without the other
                         // shifts every later value into the wrong column.
-                        string str2 = "UPDATE  emp set kou4 = ?,kou4name =?,kou5name=?,kou5 = ?,ruchangshijian=?,chuchangshijian=?,"
+                        string sqlstr2 = "UPDATE  emp set kou4 = ?,kou4name =?,kou5name=?,kou5 = ?,ruchangshijian=?,chuchangshijian=?,"
                                       + " kgdun=?,gongsiname=?,taitou=?,dibuwenzi=?,"
                                       + " liushuihao=?,chehao=?,pinming=?,danwei=?,"
                                       + " guige=?,bei1=?,bei2=?,"
@@ -450,7 +450,7 @@ namespace GZ001
                             Form1denglu.Current.kou3name
                         };
                         connection2.Open();
-                        OleDbCommand command2 = new OleDbCommand(str2, connection2);
+                        OleDbCommand command2 = new OleDbCommand(sqlstr2, connection2);
                         foreach (string value in values)
                         {
                             // Null strings are sent as empty strings, so every placeholder still
@@ -503,11 +503,11 @@ namespace GZ001
                     // negative qingchu moves the cutoff into the past; -7 reaches back a week. The
                     // Access #yyyy-MM-dd# literal carries no time, so it compares as midnight of
                     // that day.
-                    cmdText = "update  chengzhong set wancheng='1' where  wancheng='2' and  pizhongshijian  <= #" + DateTime.Now.AddDays((double)this.qingchu).ToString("yyyy-MM-dd") + "#   ";
+                    cmdText = "update  chengzhong set wancheng='1' where  wancheng='2' and  pizhongshijian  <= #" + DateTime.Now.AddDays(this.qingchu).ToString("yyyy-MM-dd") + "#   ";
                 }
                 else
                 {
-                    cmdText = "delete from chengzhong where wancheng='2' and  pizhongshijian  <= #" + DateTime.Now.AddDays((double)this.qingchu).ToString("yyyy-MM-dd") + "#   ";
+                    cmdText = "delete from chengzhong where wancheng='2' and  pizhongshijian  <= #" + DateTime.Now.AddDays(this.qingchu).ToString("yyyy-MM-dd") + "#   ";
                 }
                 string selectCommandText = "";
                 if (Form1denglu.Current.WeightUnit == "kg")
@@ -763,11 +763,11 @@ namespace GZ001
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            DataGridViewCellStyle style5 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style6 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style3 = new DataGridViewCellStyle();
+            DataGridViewCellStyle alternatingRowsStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle columnHeadersStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle rowHeadersStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle rowsStyle = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(pizhongjilu));
             this.dgvInfo = new DataGridView();
             this.button1 = new Button();
@@ -799,39 +799,39 @@ namespace GZ001
             ((ISupportInitialize)this.bdsInfo).BeginInit();
             this.SuspendLayout();
             this.dgvInfo.AllowUserToAddRows = false;
-            style5.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dgvInfo.AlternatingRowsDefaultCellStyle = style5;
+            alternatingRowsStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.dgvInfo.AlternatingRowsDefaultCellStyle = alternatingRowsStyle;
             this.dgvInfo.BackgroundColor = Color.White;
-            style6.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            style6.BackColor = SystemColors.Control;
-            style6.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            style6.ForeColor = SystemColors.WindowText;
-            style6.SelectionBackColor = SystemColors.Highlight;
-            style6.SelectionForeColor = SystemColors.HighlightText;
-            style6.WrapMode = DataGridViewTriState.True;
-            this.dgvInfo.ColumnHeadersDefaultCellStyle = style6;
+            columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            columnHeadersStyle.BackColor = SystemColors.Control;
+            columnHeadersStyle.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            columnHeadersStyle.ForeColor = SystemColors.WindowText;
+            columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
+            columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
+            columnHeadersStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvInfo.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
             this.dgvInfo.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            style.BackColor = SystemColors.Window;
-            style.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            style.ForeColor = SystemColors.ControlText;
-            style.SelectionBackColor = SystemColors.Highlight;
-            style.SelectionForeColor = SystemColors.HighlightText;
-            style.WrapMode = DataGridViewTriState.False;
-            this.dgvInfo.DefaultCellStyle = style;
+            defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            defaultCellStyle.BackColor = SystemColors.Window;
+            defaultCellStyle.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            defaultCellStyle.ForeColor = SystemColors.ControlText;
+            defaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+            defaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
+            defaultCellStyle.WrapMode = DataGridViewTriState.False;
+            this.dgvInfo.DefaultCellStyle = defaultCellStyle;
             this.dgvInfo.Location = new Point(6, 26);
             this.dgvInfo.Name = "dgvInfo";
             this.dgvInfo.ReadOnly = true;
-            style2.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            style2.BackColor = SystemColors.Control;
-            style2.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            style2.ForeColor = SystemColors.WindowText;
-            style2.SelectionBackColor = SystemColors.Highlight;
-            style2.SelectionForeColor = SystemColors.HighlightText;
-            style2.WrapMode = DataGridViewTriState.True;
-            this.dgvInfo.RowHeadersDefaultCellStyle = style2;
-            style3.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.dgvInfo.RowsDefaultCellStyle = style3;
+            rowHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            rowHeadersStyle.BackColor = SystemColors.Control;
+            rowHeadersStyle.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            rowHeadersStyle.ForeColor = SystemColors.WindowText;
+            rowHeadersStyle.SelectionBackColor = SystemColors.Highlight;
+            rowHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
+            rowHeadersStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvInfo.RowHeadersDefaultCellStyle = rowHeadersStyle;
+            rowsStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.dgvInfo.RowsDefaultCellStyle = rowsStyle;
             this.dgvInfo.RowTemplate.Height = 23;
             this.dgvInfo.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvInfo.Size = new Size(772, 482);
@@ -986,33 +986,33 @@ namespace GZ001
         }
         private void LoadData()
         {
-            int num = 0;
-            int num2 = 0;
+            int iStart = 0;
+            int iEnd = 0;
             // Clone copies only the schema. Each page is a fresh table holding just that page's
             // rows, so the grid, binding source and navigator only ever see one page.
-            DataTable table = this.dtInfo.Clone();
+            DataTable dtTemp = this.dtInfo.Clone();
             // On the last page the end index is the row count, not a full page. With 37 rows and
             // 15 per page, page 3 imports rows 30 to 36.
             if (this.pageCurrent >= this.pageCount)
             {
-                num2 = this.nMax;
+                iEnd = this.nMax;
             }
             else
             {
-                num2 = this.pageSize * this.pageCurrent;
+                iEnd = this.pageSize * this.pageCurrent;
             }
-            num = this.nCurrent;
+            iStart = this.nCurrent;
             this.lblPageCount.Text = this.pageCount.ToString();
             this.txtCurrentPage.Text = Convert.ToString(this.pageCurrent);
             // nCurrent moves forward once per imported row, so it ends at the first row of the
             // next page. The prev/next handlers recompute it from pageCurrent anyway, so paging
             // does not depend on that.
-            for (int i = num; i < num2; i++)
+            for (int i = iStart; i < iEnd; i++)
             {
-                table.ImportRow(this.dtInfo.Rows[i]);
+                dtTemp.ImportRow(this.dtInfo.Rows[i]);
                 this.nCurrent++;
             }
-            this.bdsInfo.DataSource = table;
+            this.bdsInfo.DataSource = dtTemp;
             this.bdnInfo.BindingSource = this.bdsInfo;
             this.dgvInfo.DataSource = this.bdsInfo;
         }
