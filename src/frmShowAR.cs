@@ -211,10 +211,10 @@ namespace GZ001
                 // one. For example, "A 0000123" gives 124, which becomes "0000124". With no space,
                 // kongge returns -1 and the whole string is parsed. A parse failure is swallowed
                 // and the shown ticket stays as it was.
-                int aaa = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) + 1;
-                string bbb = aaa.ToString().PadLeft(7, '0');
-                tianchongemp(bbb, "jia");
-                Form1denglu.Current.dangqianliushui = bbb;
+                int jishu = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) + 1;
+                string liushuihaoii = jishu.ToString().PadLeft(7, '0');
+                tianchongemp(liushuihaoii, "jia");
+                Form1denglu.Current.dangqianliushui = liushuihaoii;
                 // Rows are cleared first so that Fill does not append the new emp row after the
                 // previous ticket's rows.
                 ds.Clear();
@@ -264,8 +264,8 @@ namespace GZ001
                     cn.Open();
                     OleDbDataReader dr = cmd.ExecuteReader();
 
-                    DateTime d1;
-                    DateTime d2;
+                    DateTime mzdate;
+                    DateTime pzdate;
 
                     while (dr.Read())
                     {
@@ -421,9 +421,9 @@ namespace GZ001
                             // one is the entry time. For example, gross at 08:00 and tare at 10:30
                             // give entry 08:00 and exit 10:30. If either time fails to parse, both
                             // stay unset and the fill carries on.
-                            d1 = DateTime.Parse(rinfo.mzsj);
-                            d2 = DateTime.Parse(rinfo.pzsj);
-                            if (d1 > d2)
+                            mzdate = DateTime.Parse(rinfo.mzsj);
+                            pzdate = DateTime.Parse(rinfo.pzsj);
+                            if (mzdate > pzdate)
                             {
                                 rinfo.chuchangshijian = rinfo.mzsj;
                                 rinfo.ruchangshijian = rinfo.pzsj;
@@ -531,14 +531,14 @@ namespace GZ001
                         values.Add(Form1denglu.Current.kou3name);
                         
                         cnn.Open();
-                        OleDbCommand cmmmm = new OleDbCommand(sqlii, cnn);
+                        OleDbCommand cmd2 = new OleDbCommand(sqlii, cnn);
                         foreach (object value in values)
                         {
                             // A null value is sent as an empty string, so every placeholder always
                             // gets a parameter and the count stays equal to the number of ? marks.
-                            cmmmm.Parameters.AddWithValue("?", value ?? "");
+                            cmd2.Parameters.AddWithValue("?", value ?? "");
                         }
-                        cmmmm.ExecuteNonQuery();
+                        cmd2.ExecuteNonQuery();
                         cnn.Close();
                     }
                     catch (Exception ex)
@@ -574,10 +574,10 @@ namespace GZ001
             {
                 // Same stepping as the next-ticket button, but backwards. For example, "A 0000001"
                 // gives 0, which becomes "0000000".
-                int aaa = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) - 1;
-                string bbb = aaa.ToString().PadLeft(7, '0');
-                tianchongemp(bbb,"jian");
-                Form1denglu.Current.dangqianliushui = bbb;
+                int jishu = int.Parse(Form1denglu.Current.dangqianliushui.Substring(kongge(Form1denglu.Current.dangqianliushui) + 1)) - 1;
+                string liushuihaoii = jishu.ToString().PadLeft(7, '0');
+                tianchongemp(liushuihaoii,"jian");
+                Form1denglu.Current.dangqianliushui = liushuihaoii;
                 ds.Clear();
                 try
                 {
