@@ -158,8 +158,7 @@ namespace GZ001
         /// </summary>
         public int kongge2(string sss)
         {
-            int iii = sss.IndexOf("===");
-            return iii;
+            return sss.IndexOf("===");
         }
         /// <summary>
         /// Returns the index of the "!!!" marker that ends the query part of the dialog's result,
@@ -167,19 +166,16 @@ namespace GZ001
         /// </summary>
         public int kongge1(string sss)
         {
-            int iii = sss.IndexOf("!!!");
-            return iii;
+            return sss.IndexOf("!!!");
         }
         public int kongge3(string sss)
         {
-            int iii = sss.IndexOf("chengzhong");
-            return iii;
+            return sss.IndexOf("chengzhong");
         }
 
         public int kongge4(string sss)
         {
-            int iii = sss.IndexOf("order");
-            return iii;
+            return sss.IndexOf("order");
         }
         /// <summary>
         /// 导出EXCEL语句 

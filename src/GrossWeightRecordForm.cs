@@ -1077,8 +1077,7 @@ namespace GZ001
                     // Exact text match. Any other value uses the custom ticket path.
                     if (bangdangeshi.Equals("不使用自定义磅单"))//此处使用系统缺省的磅单打印段            
                     {
-                        string s = "yulan";
-                        yulan.yulan1(s, Form1denglu.Current.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString(), "0");
+                        yulan.yulan1("yulan", Form1denglu.Current.morenbangdan, dgvInfo[0, dgvInfo.CurrentCell.RowIndex].Value.ToString(), "0");
                     }
                     else
                     {

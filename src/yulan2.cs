@@ -16,8 +16,7 @@ namespace GZ001
         /// </summary>
         public static int kongge(string sss)
         {
-            int cc = sss.IndexOf(" ");
-            return cc;
+            return sss.IndexOf(" ");
         }
 
         public static void yulan1(string s)
