@@ -1039,7 +1039,7 @@ namespace GZ001
                         // A null is replaced by an empty string so that every placeholder receives
                         // a value. Fields that were never assigned, such as the entry and exit
                         // times when date parsing failed, are written as "".
-                        mycomm2.Parameters.AddWithValue("?", zhi ==null ? (object)"" : zhi);
+                        mycomm2.Parameters.AddWithValue("?", zhi ==null ? "" : zhi);
                     }
                     mycomm2.ExecuteNonQuery();
                     myscon0.Close();

@@ -138,9 +138,9 @@ namespace GZ001
                 // onto the report's printer sends the slip to that printer, whatever printer the
                 // layout file named.
                 PrintDocument pd = new PrintDocument();
-                ((PrintDocument)rpt.Document.Printer).PrinterSettings = pd.PrinterSettings;
+                rpt.Document.Printer.PrinterSettings = pd.PrinterSettings;
                 //指定纸张
-                ((PrintDocument)rpt.Document.Printer).DefaultPageSettings.PaperSize = newpaper;
+                rpt.Document.Printer.DefaultPageSettings.PaperSize = newpaper;
                 // Printing goes straight to the printer, and no preview dialog is shown on this
                 // path.
                 rpt.Document.Print(false, false,false);
@@ -655,10 +655,10 @@ namespace GZ001
                     // works on the pages this run produces.
                     rpt.Run(false);
                     PrintDocument pd = new PrintDocument();
-                    ((PrintDocument)rpt.Document.Printer).PrinterSettings = pd.PrinterSettings;
+                    rpt.Document.Printer.PrinterSettings = pd.PrinterSettings;
 
                     //指定纸张
-                    ((PrintDocument)rpt.Document.Printer).DefaultPageSettings.PaperSize = newpaper;
+                    rpt.Document.Printer.DefaultPageSettings.PaperSize = newpaper;
 
                     rpt.Document.Print(false, false,false);
                 }
