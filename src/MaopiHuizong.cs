@@ -107,12 +107,12 @@ namespace GZ001
             this.Text = "打印预览";
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.MaopiView_Load);
+            this.Load += new System.EventHandler(this.MaopiHuizong_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
-		private void MaopiView_Load(object sender, System.EventArgs e)
+		private void MaopiHuizong_Load(object sender, System.EventArgs e)
 		{   
 			// A missing or unreadable icon file is ignored and the form keeps its default icon.
 			try
