@@ -186,7 +186,7 @@ namespace GZ001
                         }
 
                         // Biaozhun1 and Biaozhun2 call Run with no argument, while the later cases
-                        // pass true. Keep this in mind when making the cases uniform.
+                        // pass true.
                         rpt.Run();
                         rpt.bangdaninit();
                         break;
@@ -590,8 +590,8 @@ namespace GZ001
                         rpt41.Run(true);
                         rpt41.bangdaninit();
                         break;
-                    // An unknown slip name falls back to StandardSlip1. Unlike the named cases,
-                    // this path runs the report but does not call bangdaninit.
+                    // An unknown slip name falls back to WeighbridgeTicketReport. Unlike the named
+                    // cases, this path runs the report but does not call bangdaninit.
                     default:
                         GZ001.WeighbridgeTicketReport rpt42 = new GZ001.WeighbridgeTicketReport();
 
