@@ -11,15 +11,15 @@ namespace GZ001.Tests
     {
         const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T K<T>(Form f, string name) { return (T)f.GetType().GetField(name, F).GetValue(f); }
+        static T Ziduan<T>(Form f, string name) { return (T)f.GetType().GetField(name, F).GetValue(f); }
 
         static void Fanye(Form f, string label, string text)
         {
-            f.GetType().GetMethod("bdnInfo_ItemClicked", F).Invoke(f, new object[] { null, new ToolStripItemClickedEventArgs(K<ToolStripItem>(f, label)) });
-            Assert.Equal(text, K<ToolStripItem>(f, label).Text);
+            f.GetType().GetMethod("bdnInfo_ItemClicked", F).Invoke(f, new object[] { null, new ToolStripItemClickedEventArgs(Ziduan<ToolStripItem>(f, label)) });
+            Assert.Equal(text, Ziduan<ToolStripItem>(f, label).Text);
         }
 
-        static string D(int h, int m) { return DateTime.Today.AddHours(h).AddMinutes(m).ToString("yyyy-MM-dd HH:mm:ss"); }
+        static string Shijian(int h, int m) { return DateTime.Today.AddHours(h).AddMinutes(m).ToString("yyyy-MM-dd HH:mm:ss"); }
 
         internal static DataTable Biao(string sql)
         {
@@ -56,16 +56,16 @@ namespace GZ001.Tests
 
             GrossWeightRecordForm f = new GrossWeightRecordForm("", "mz", -3, "", "不使用自定义磅单");
             f.Show();
-            DataGridView g = K<DataGridView>(f, "dgvInfo");
+            DataGridView g = Ziduan<DataGridView>(f, "dgvInfo");
             Assert.Equal(0, Biao("select * from chengzhong where liushuihao='20261201 0000100'").Rows.Count);
             Assert.Equal(15, g.Rows.Count);
             Assert.Equal("20261213 0000001", g[0, 0].Value);
-            Assert.Equal("2", K<ToolStripItem>(f, "lblPageCount").Text);
+            Assert.Equal("2", Ziduan<ToolStripItem>(f, "lblPageCount").Text);
 
             Fanye(f, "toolStripLabel2", "下一页");
             Assert.Equal(2, g.Rows.Count);
             Assert.Equal("20261213 0000017", g[0, 1].Value);
-            Assert.Equal("2", K<ToolStripItem>(f, "txtCurrentPage").Text);
+            Assert.Equal("2", Ziduan<ToolStripItem>(f, "txtCurrentPage").Text);
             Fanye(f, "toolStripLabel1", "上一页");
             Assert.Equal(15, g.Rows.Count);
             Assert.Equal("20261213 0000001", g[0, 0].Value);
@@ -83,7 +83,7 @@ namespace GZ001.Tests
             Jilu("20261201 0000100", "1", "2", jiu, jiu);
 
             pizhongjilu f = new pizhongjilu("", "pz", -3, "", "不使用自定义磅单");
-            DataGridView g = K<DataGridView>(f, "dgvInfo");
+            DataGridView g = Ziduan<DataGridView>(f, "dgvInfo");
             f.Show();
             Assert.Equal("1", Biao("select wancheng from chengzhong where liushuihao='20261201 0000100'").Rows[0][0]);
             Assert.Equal(15, g.Rows.Count);
@@ -92,7 +92,7 @@ namespace GZ001.Tests
             Assert.Equal(2, g.Rows.Count);
             Assert.Equal("20261213 0000050", g[0, 1].Value);
             Fanye(f, "toolStripLabel1", "上一页");
-            Assert.Equal("1", K<ToolStripItem>(f, "txtCurrentPage").Text);
+            Assert.Equal("1", Ziduan<ToolStripItem>(f, "txtCurrentPage").Text);
             Assert.Equal(15, g.Rows.Count);
             f.Close();
         }
@@ -105,8 +105,8 @@ namespace GZ001.Tests
             Liebiao(30, "0");
             GrossWeightRecordForm f = new GrossWeightRecordForm("", "mz", -3, "", "不使用自定义磅单");
             f.Show();
-            DataGridView g = K<DataGridView>(f, "dgvInfo");
-            Assert.Equal("2", K<ToolStripItem>(f, "lblPageCount").Text);
+            DataGridView g = Ziduan<DataGridView>(f, "dgvInfo");
+            Assert.Equal("2", Ziduan<ToolStripItem>(f, "lblPageCount").Text);
             Fanye(f, "toolStripLabel2", "下一页");
             Assert.Equal(15, g.Rows.Count);
             Assert.Equal("20261213 0000030", g[0, 14].Value);
@@ -123,7 +123,7 @@ namespace GZ001.Tests
             Jilu("20261213 0000123", "1", "0", mz, pz);
             GrossWeightRecordForm f = new GrossWeightRecordForm("", "mz", -3, "", "不使用自定义磅单");
             f.Show();
-            Assert.Equal("25.34", K<DataGridView>(f, "dgvInfo")[4, 0].Value.ToString());
+            Assert.Equal("25.34", Ziduan<DataGridView>(f, "dgvInfo")[4, 0].Value.ToString());
             f.GetType().GetMethod("bdtianchong", F).Invoke(f, null);
             DataRow r = Biao("select * from emp").Rows[0];
             Assert.Equal(" 0000123", r["liushuihao"]);
@@ -133,8 +133,8 @@ namespace GZ001.Tests
             Assert.Equal("吨", r["kgdun"]);
             Assert.Equal("3", r["dayincishu"]);
             Assert.Equal("贰拾伍点叁肆", r["daxie"]);
-            Assert.Equal(D(8, 0), r["ruchangshijian"]);
-            Assert.Equal(D(8, 30), r["chuchangshijian"]);
+            Assert.Equal(Shijian(8, 0), r["ruchangshijian"]);
+            Assert.Equal(Shijian(8, 30), r["chuchangshijian"]);
             Assert.Equal("毛重司磅员", r["maozhongsibangname"]);
             Assert.Equal("皮重司磅员", r["pizhongsibangname"]);
             Jichu.Zhixing("update chengzhong set riqi='无' where liushuihao=?", "20261213 0000123");
@@ -158,12 +158,12 @@ namespace GZ001.Tests
             Assert.Equal("25340", r["maozhong"]);
             Assert.Equal("kg", r["kgdun"]);
             Assert.Equal("壹万", r["daxie"]);
-            Assert.Equal(D(8, 0), r["ruchangshijian"]);
-            Assert.Equal(D(8, 45), r["chuchangshijian"]);
+            Assert.Equal(Shijian(8, 0), r["ruchangshijian"]);
+            Assert.Equal(Shijian(8, 45), r["chuchangshijian"]);
             Assert.Equal("皮重司磅员", r["pizhongsibangname"]);
             Jichu.Zhixing("UPDATE chengzhong set wancheng='4' where liushuihao=? ", "20261213 0000124");
             f.ReloadData();
-            Assert.Equal(0, K<DataGridView>(f, "dgvInfo").Rows.Count);
+            Assert.Equal(0, Ziduan<DataGridView>(f, "dgvInfo").Rows.Count);
             f.Close();
         }
     }

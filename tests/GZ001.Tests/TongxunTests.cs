@@ -8,14 +8,14 @@ namespace GZ001.Tests
     {
         const string D2008 = "宁波柯力D2008 D2009 XK3118 D11 D12 D13系列";
 
-        static T K<T>(Form f, string name)
+        static T Ziduan<T>(Form f, string name)
         {
             return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
-        static string T(Form f, string name)
+        static string Wenben(Form f, string name)
         {
-            return K<Control>(f, name).Text;
+            return Ziduan<Control>(f, name).Text;
         }
 
         static Tongxunshezhi Dakai(string danshuang)
@@ -32,20 +32,20 @@ namespace GZ001.Tests
             Tongxunshezhi f = Dakai("1");
             try
             {
-                Assert.Equal("COM1", T(f, "comboBox1"));
-                Assert.Equal("None", T(f, "comboBox5"));
-                Assert.Equal("2", T(f, "comboBox7"));
-                Assert.Equal(D2008, T(f, "comboBox9"));
-                Assert.Equal(3, K<ComboBox>(f, "comboBox9").Items.Count);
-                Assert.True(K<CheckBox>(f, "checkBox1").Checked);
-                Assert.Equal("上海耀华YHL系列", T(f, "comboBox6"));
-                Assert.Equal("8", T(f, "textBox1"));
-                Assert.Equal("6", T(f, "textBox3"));
-                Assert.Contains("模式二", T(f, "richTextBox1"));
-                Assert.NotNull(K<PictureBox>(f, "pictureBox1").Image);
-                Assert.False(K<CheckBox>(f, "checkBox3").Checked);
-                Assert.Equal("COM2", T(f, "comboBox16"));
-                Assert.Equal("0", T(f, "comboBox15"));
+                Assert.Equal("COM1", Wenben(f, "comboBox1"));
+                Assert.Equal("None", Wenben(f, "comboBox5"));
+                Assert.Equal("2", Wenben(f, "comboBox7"));
+                Assert.Equal(D2008, Wenben(f, "comboBox9"));
+                Assert.Equal(3, Ziduan<ComboBox>(f, "comboBox9").Items.Count);
+                Assert.True(Ziduan<CheckBox>(f, "checkBox1").Checked);
+                Assert.Equal("上海耀华YHL系列", Wenben(f, "comboBox6"));
+                Assert.Equal("8", Wenben(f, "textBox1"));
+                Assert.Equal("6", Wenben(f, "textBox3"));
+                Assert.Contains("模式二", Wenben(f, "richTextBox1"));
+                Assert.NotNull(Ziduan<PictureBox>(f, "pictureBox1").Image);
+                Assert.False(Ziduan<CheckBox>(f, "checkBox3").Checked);
+                Assert.Equal("COM2", Wenben(f, "comboBox16"));
+                Assert.Equal("0", Wenben(f, "comboBox15"));
             }
             finally
             {
@@ -59,16 +59,16 @@ namespace GZ001.Tests
             Tongxunshezhi f = Dakai("2");
             try
             {
-                Assert.True(K<CheckBox>(f, "checkBox3").Checked);
-                Assert.Equal("COM3", T(f, "comboBox16"));
-                Assert.Equal("1", T(f, "comboBox15"));
-                Assert.Equal("宁波柯力D2002系列", T(f, "comboBox10"));
-                Assert.False(K<CheckBox>(f, "checkBox2").Checked);
-                Assert.Equal("COM5", T(f, "comboBox17"));
-                Assert.Equal("7", T(f, "textBox7"));
-                Assert.Equal("", T(f, "richTextBox2"));
-                Assert.Null(K<PictureBox>(f, "pictureBox2").Image);
-                Assert.Equal(D2008, T(f, "comboBox9"));
+                Assert.True(Ziduan<CheckBox>(f, "checkBox3").Checked);
+                Assert.Equal("COM3", Wenben(f, "comboBox16"));
+                Assert.Equal("1", Wenben(f, "comboBox15"));
+                Assert.Equal("宁波柯力D2002系列", Wenben(f, "comboBox10"));
+                Assert.False(Ziduan<CheckBox>(f, "checkBox2").Checked);
+                Assert.Equal("COM5", Wenben(f, "comboBox17"));
+                Assert.Equal("7", Wenben(f, "textBox7"));
+                Assert.Equal("", Wenben(f, "richTextBox2"));
+                Assert.Null(Ziduan<PictureBox>(f, "pictureBox2").Image);
+                Assert.Equal(D2008, Wenben(f, "comboBox9"));
             }
             finally
             {
